@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DataScraper;
 using Licensing;
+using LicenseManager = Licensing.LicenseManager;
 using Microsoft.Win32;
 
 using Strings;
@@ -277,7 +278,7 @@ namespace DataScraper
 
 		private void linkLabelUrl_LinkClicked(object sender, global::System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Cipher.C(AppState.D);
+			Cipher.LaunchInBackground(AppState.D);
 		}
 
 		/// <summary>
@@ -347,7 +348,7 @@ namespace DataScraper
 
 		private void ContactLinkLabel_LinkClicked( object sender , LinkLabelLinkClickedEventArgs e )
 		{
-			Cipher.C( AppState.b );
+			Cipher.LaunchInBackground( AppState.b );
 		}
 
 		private void closeButton_Click( object sender , EventArgs e )
@@ -357,7 +358,7 @@ namespace DataScraper
 
 		private void BuyNow_Click( object sender , EventArgs e )
 		{
-			Cipher.C( AppState.C );
+			Cipher.LaunchInBackground( AppState.C );
 		}
 
 		/// <summary>

@@ -15,6 +15,7 @@ using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
 using mshtml;
 using Licensing;
+using LicenseManager = Licensing.LicenseManager;
 using Strings;
 
 namespace DataScraper
@@ -250,7 +251,7 @@ namespace DataScraper
         {
             try
             {
-                String locRegStr = AppState.g;
+                String locRegStr = AppState.CacheFolder;
                 if (locRegStr == StringTable.GetString230())
                 {
                     languageMenu.Image = Images.d();
@@ -771,7 +772,7 @@ namespace DataScraper
                 // The DOM reference is read on the UI thread that owns the browser.
                 lsv_capturedData.Invoke(new MethodInvoker(doc_setActiveElement));
 
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.g);
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
 
                 frmtoolbox f = new frmtoolbox(this);
                 lsv_capturedData.Invoke(new MethodInvoker(delegate()
@@ -1814,7 +1815,7 @@ namespace DataScraper
 
         private void helpContentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cipher.C(AppState.b);
+            Cipher.LaunchInBackground(AppState.b);
         }
 
         private void registerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1836,7 +1837,7 @@ namespace DataScraper
 
         private void purchaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cipher.C(AppState.C);
+            Cipher.LaunchInBackground(AppState.C);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1850,7 +1851,7 @@ namespace DataScraper
             pnlScrolling.Visible = true;
             pnlScrolling.Update();
             Application.DoEvents();
-            Cipher.A(true, this);
+            Cipher.CheckForUpdate(true, this);
             pnlScrolling.Visible = false;
         }
 
@@ -2823,16 +2824,16 @@ namespace DataScraper
             // The menu Tag is stored and written to the registry only when the key opens. The
             // culture changes for the current thread only, and the restart prompt that follows
             // applies it.
-            AppState.g = selectedToolStripMenuItem.Tag.ToString();
+            AppState.CacheFolder = selectedToolStripMenuItem.Tag.ToString();
             RegistryKey regkey = RegistryHelper.OpenAppKey();
             if (regkey != null)
             {
-                regkey.SetValue(StringTable.GetString294(), AppState.g);
+                regkey.SetValue(StringTable.GetString294(), AppState.CacheFolder);
             }
 
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.g);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
 
-            String locStr = AppState.g;
+            String locStr = AppState.CacheFolder;
             if (locStr == StringTable.GetString230()) { languageMenu.Image = Images.d(); }
             else if (locStr == StringTable.GetString231()) { languageMenu.Image = Images.i(); }
             else if (locStr == StringTable.GetString232()) { languageMenu.Image = Images.E(); }

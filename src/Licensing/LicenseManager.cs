@@ -24,7 +24,7 @@ namespace Licensing
         internal static int Launch()
         {
             DataScraper.mainFrm frm = new DataScraper.mainFrm();
-            string TrialDaysLeft = Cipher.A(AppState.j);
+            string TrialDaysLeft = Cipher.BuildUrl(AppState.j);
             if (TrialDaysLeft != StringTable.GetString214() && TrialDaysLeft != StringTable.GetString547())
             {
                 MessageBox.Show(TrialDaysLeft);
@@ -79,7 +79,7 @@ namespace Licensing
             string macValue = StringTable.GetString0();
             string biosSerialValue = StringTable.GetString0();
             string limitValue = StringTable.GetString0();
-            string response = Cipher.A(DeactivationKey, TrailDate,
+            string response = Cipher.BuildUrl(DeactivationKey, TrailDate,
                 FirstRunTime, PatchString, ProxyString);
             
      
@@ -127,16 +127,16 @@ namespace Licensing
             try
             {
                 Encr = new Codec();
-                datevalue = Encr.A(AppState.j);
-                hourvalue = Encr.A(AppState.yi.ToString());
-                biosSerialValue = Encr.A(AppState.J);
-                macValue = Encr.A(AppState.i);
-                uuidValue = Encr.A(AppState.I);
-                limitValue = Encr.A(limitValue);
+                datevalue = Encr.Encode(AppState.j);
+                hourvalue = Encr.Encode(AppState.yi.ToString());
+                biosSerialValue = Encr.Encode(AppState.J);
+                macValue = Encr.Encode(AppState.i);
+                uuidValue = Encr.Encode(AppState.I);
+                limitValue = Encr.Encode(limitValue);
                 // Parsing happens before encoding. A bad date aborts the activation before
                 // anything is written to the registry.
                 AppState.ye = Convert.ToDateTime(expiryValue);
-                expiryValue = Encr.A(expiryValue);
+                expiryValue = Encr.Encode(expiryValue);
             
             }
             catch
@@ -219,9 +219,9 @@ namespace Licensing
                 // If the log value is missing, GetValue returns null and ToString throws. The
                 // catch then treats it like a broken store.
                 string storedValue = appKey.GetValue(StringTable.GetString266()).ToString();
-                keyvalue = codec.a(storedValue);
+                keyvalue = codec.Decode(storedValue);
 
-                AppState.j = codec.a(appKey.GetValue(StringTable.GetString550()).ToString());
+                AppState.j = codec.Decode(appKey.GetValue(StringTable.GetString550()).ToString());
 
                 // The empty log and the "expired" TrialState both flag yl. TrialState.A returns
                 // false without flagging.
@@ -266,7 +266,7 @@ namespace Licensing
                         {
                             // If the hour value is missing, it keeps its initial string.
                             // UpdateTrialHours takes that string as the "ask the service" case.
-                            if (appKey.GetValue(StringTable.GetString551()) != null) hourregkey = codec.a(appKey.GetValue(StringTable.GetString551()).ToString());
+                            if (appKey.GetValue(StringTable.GetString551()) != null) hourregkey = codec.Decode(appKey.GetValue(StringTable.GetString551()).ToString());
                             result = UpdateTrialHours(hourregkey, codec, appKey);
                         }
                         else
@@ -315,7 +315,7 @@ namespace Licensing
             int hour = 0;
             if (hourvalue == StringTable.GetString547())
             {
-                string stage_main_response = Cipher.a(AppState.j);
+                string stage_main_response = Cipher.BuildAltUrl(AppState.j);
                 if (stage_main_response.IndexOf(StringTable.GetString548()) > 0)
                 {
                     MessageBox.Show(stage_main_response, StringTable.GetString549(),
@@ -355,8 +355,8 @@ namespace Licensing
                         }
 
 
-                    expiryValue = Encry.A(expiryValue);
-                    limitValue = Encry.A(limitValue);
+                    expiryValue = Encry.Encode(expiryValue);
+                    limitValue = Encry.Encode(limitValue);
                     appKey.SetValue(StringTable.GetString555(), limitValue);
                     appKey.SetValue(StringTable.GetString556(), expiryValue);
                 }
@@ -369,7 +369,7 @@ namespace Licensing
 
             if (mainret == true)
             {
-                hourvalue = Encry.A(hour.ToString());
+                hourvalue = Encry.Encode(hour.ToString());
                 appKey.SetValue(StringTable.GetString551(), hourvalue);
             }
             // The flush runs on both success and failure, so the blanked values are persisted as
@@ -413,20 +413,20 @@ namespace Licensing
             try
             {
                 Encr = new Codec();
-                keyvalue = Encr.A(AppState.J);
-                macValue = Encr.A(AppState.i);
-                uuidValue = Encr.A(AppState.I);
-                sourceValue = Encr.A(AppState.ya);
-                suffixValue = Encr.A(AppState.A);
-                lastrunreg = Encr.A(AppState.a);
-                licenseKeyValue = Encr.A(AppState.j);
-                hourvalue = Encr.A(AppState.yi.ToString());
-                logvalue = Encr.A(TrialState.A.ToString());
-                expiredValue = Encr.A(TrialState.a.ToString());
+                keyvalue = Encr.Encode(AppState.J);
+                macValue = Encr.Encode(AppState.i);
+                uuidValue = Encr.Encode(AppState.I);
+                sourceValue = Encr.Encode(AppState.ya);
+                suffixValue = Encr.Encode(AppState.A);
+                lastrunreg = Encr.Encode(AppState.a);
+                licenseKeyValue = Encr.Encode(AppState.j);
+                hourvalue = Encr.Encode(AppState.yi.ToString());
+                logvalue = Encr.Encode(TrialState.A.ToString());
+                expiredValue = Encr.Encode(TrialState.a.ToString());
                 // G joins the prefix F, UUID, BIOS serial, MAC and suffix A with tag strings.
                 // CheckLicense later expects to find these tags, with F at the start and A at the
                 // end.
-                AppState.G = Encr.A(AppState.F + StringTable.GetString562() + AppState.I + StringTable.GetString563() + AppState.J + StringTable.GetString564() + AppState.i + StringTable.GetString565() + AppState.A);
+                AppState.G = Encr.Encode(AppState.F + StringTable.GetString562() + AppState.I + StringTable.GetString563() + AppState.J + StringTable.GetString564() + AppState.i + StringTable.GetString565() + AppState.A);
             }
             catch
             {
@@ -448,7 +448,7 @@ namespace Licensing
                     // KeyState.A marks a newly created key. Below, it decides whether to start
                     // with fresh trial values instead of checking stored ones.
                     appKeyMain = appKeyRoot.CreateSubKey(AppState.f, RegistryKeyPermissionCheck.ReadWriteSubTree);
-                    AppState.yk = KeyState.A;
+                    AppState.DefaultMode = KeyState.A;
                 }
 
                 appKeyRoot = appKeyMain;
@@ -456,7 +456,7 @@ namespace Licensing
                 if (appKeyMain == null)
                 {
                     appKeyMain = appKeyRoot.CreateSubKey(AppState.e, RegistryKeyPermissionCheck.ReadWriteSubTree);
-                    AppState.yk = KeyState.A;
+                    AppState.DefaultMode = KeyState.A;
                 }
             }
             catch
@@ -479,7 +479,7 @@ namespace Licensing
                 appKeyMain.SetValue(StringTable.GetString568(), sourceValue);
                 appKeyMain.Flush();
 
-                if (AppState.yk == KeyState.A) WriteLicenseValues(appKeyMain, licenseKeyValue, hourvalue, logvalue);
+                if (AppState.DefaultMode == KeyState.A) WriteLicenseValues(appKeyMain, licenseKeyValue, hourvalue, logvalue);
                 else
                 {
                     object storedLog = appKeyMain.GetValue(StringTable.GetString266());
@@ -491,11 +491,11 @@ namespace Licensing
                     if (storedKey == null || storedLog == null && storedKey.ToString() == StringTable.GetString0()) WriteLicenseValues(appKeyMain, licenseKeyValue, hourvalue, expiredValue);
                     else if ((storedLog == null || storedLog.ToString() == expiredValue) && storedKey != null && storedKey.ToString() != StringTable.GetString0())
                     {
-                        AppState.j = Encr.a(storedKey.ToString());
+                        AppState.j = Encr.Decode(storedKey.ToString());
 
                         // A stored key that the service still accepts restores a valid log for
                         // this machine, recovering from an expired or missing log.
-                        string activationState = Cipher.a(AppState.j);
+                        string activationState = Cipher.BuildAltUrl(AppState.j);
                         if (activationState == StringTable.GetString214())
                         {
                             appKeyMain.SetValue(StringTable.GetString550(), storedKey);
@@ -511,7 +511,7 @@ namespace Licensing
                     tmp = storedLog.ToString();
                     if (tmp != logvalue && tmp != expiredValue)
                     {
-                        tmp = Encr.a(tmp);
+                        tmp = Encr.Decode(tmp);
                         if (tmp.StartsWith(AppState.F)
                         && tmp.EndsWith(AppState.A))
                         {

@@ -34,13 +34,13 @@ namespace Licensing
                 {
                     // On first run, the start date and limit are seeded locally so that they exist
                     // even when the service cannot be reached.
-                    appKey.SetValue(StringTable.GetString571(), Encr.A(AppState.yg.ToString(StringTable.GetString572())));
-                    appKey.SetValue(StringTable.GetString555(), Encr.A(AppState.yc.ToString()));
+                    appKey.SetValue(StringTable.GetString571(), Encr.Encode(AppState.yg.ToString(StringTable.GetString572())));
+                    appKey.SetValue(StringTable.GetString555(), Encr.Encode(AppState.yc.ToString()));
                 }
 
                 if (key == null || key.ToString() != StringTable.GetString214())
                 {
-                    response = Cipher.A(ProductCode, ProductVersion, ProductEdition, ProductSuffix);
+                    response = Cipher.BuildUrl(ProductCode, ProductVersion, ProductEdition, ProductSuffix);
                     if (response.StartsWith(StringTable.GetString214()))
                     {
                         appKey.SetValue(StringTable.GetString570(), StringTable.GetString214());
@@ -53,7 +53,7 @@ namespace Licensing
                             AppState.yg = Convert.ToDateTime(todate_datetime).Date;
                         }
 
-                        appKey.SetValue(StringTable.GetString571(), Encr.A(AppState.yg.ToString(StringTable.GetString572())));
+                        appKey.SetValue(StringTable.GetString571(), Encr.Encode(AppState.yg.ToString(StringTable.GetString572())));
                     }
                     else
                         appKey.SetValue(StringTable.GetString570(), StringTable.GetString547());
@@ -63,7 +63,7 @@ namespace Licensing
                 // The stored date always wins over the local one, so yg reflects what was
                 // persisted.
                 if (appKey.GetValue(StringTable.GetString571()) != null)
-                    AppState.yg = Convert.ToDateTime(Encr.a(appKey.GetValue(StringTable.GetString571()).ToString()));
+                    AppState.yg = Convert.ToDateTime(Encr.Decode(appKey.GetValue(StringTable.GetString571()).ToString()));
             }
             finally
             {
