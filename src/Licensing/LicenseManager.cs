@@ -100,7 +100,7 @@ namespace Licensing
 
             // The reply can carry the expiry (marker M) and the limit (marker l) in either order.
             // Whichever marker comes later is cut off first, so the earlier value ends where the
-            // later marker starts. If the M marker is absent or at position 0, both values stay
+            // later marker starts. If either marker is absent or at position 0, both values stay
             // empty. Convert.ToDateTime then throws, and the catch below reports failure.
             if (response.IndexOf(AppState.M) > 0)
                 if (response.IndexOf(AppState.l,
@@ -112,7 +112,7 @@ namespace Licensing
                     expiryValue = response.Substring(response.IndexOf(AppState.M)
                         + AppState.M.Length);
                 }
-                else if (response.IndexOf(AppState.M,
+                else if (response.IndexOf(AppState.l) > 0 && response.IndexOf(AppState.M,
                     response.IndexOf(AppState.l)) > 0)
                 {
                     expiryValue = response.Substring(response.IndexOf(AppState.M)
@@ -344,7 +344,7 @@ namespace Licensing
                             expiryValue = stage_main_response.Substring(stage_main_response.IndexOf(AppState.M)
                                 + AppState.M.Length);
                         }
-                        else if (stage_main_response.IndexOf(AppState.M,
+                        else if (stage_main_response.IndexOf(AppState.l) > 0 && stage_main_response.IndexOf(AppState.M,
                             stage_main_response.IndexOf(AppState.l)) > 0)
                         {
                             expiryValue = stage_main_response.Substring(stage_main_response.IndexOf(AppState.M)
@@ -483,7 +483,7 @@ namespace Licensing
                 else
                 {
                     object storedLog = appKeyMain.GetValue(StringTable.GetString266());
-                    object storedKey = appKeyMain.GetValue(StringTable.GetString569());
+                    object storedKey = appKeyMain.GetValue(StringTable.GetString550());
                     string tmp;
 
                     // The && binds before ||. A missing key always resets to expired. A missing

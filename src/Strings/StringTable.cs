@@ -5,6 +5,14 @@ namespace Strings
     /// token made from its number alone ("s" + N), and GetString0 the empty value.
     /// Numbers whose callers need a value of a particular shape return the plainest neutral value
     /// of that shape:
+    /// - 29, 598: "" (the registry base path under HKEY_CURRENT_USER that InitializeState, BuyForm
+    ///   and RegistryHelper.OpenAppKey open; it must already exist, and all three must agree).
+    /// - 30: "" (the regular expression that BuyForm's validation matches the country against).
+    /// - 146, 172, 200, 202, 260: "sN|*" (FileDialog filters).
+    /// - 227: "0" (TimeSpan.Parse in frmMine).
+    /// - 230 to 235: "" (culture names passed to new CultureInfo; the invariant culture).
+    /// - 572: "" (the trial date format, parsed back by Convert.ToDateTime).
+    /// - 601: "s601s601" (AppState.ya, HardwareIdentity's seed, which needs six characters).
     /// </summary>
     public static class StringTable
     {
@@ -29,8 +37,8 @@ namespace Strings
         public static string GetString26() { return "s26"; }
         public static string GetString27() { return "s27"; }
         public static string GetString28() { return "s28"; }
-        public static string GetString29() { return "s29"; }
-        public static string GetString30() { return "s30"; }
+        public static string GetString29() { return ""; }
+        public static string GetString30() { return ""; }
         public static string GetString31() { return "s31"; }
         public static string GetString32() { return "s32"; }
         public static string GetString33() { return "s33"; }
@@ -119,7 +127,7 @@ namespace Strings
         public static string GetString143() { return "s143"; }
         public static string GetString144() { return "s144"; }
         public static string GetString145() { return "s145"; }
-        public static string GetString146() { return "s146"; }
+        public static string GetString146() { return "s146|*"; }
         public static string GetString147() { return "s147"; }
         public static string GetString148() { return "s148"; }
         public static string GetString149() { return "s149"; }
@@ -145,7 +153,7 @@ namespace Strings
         public static string GetString169() { return "s169"; }
         public static string GetString170() { return "s170"; }
         public static string GetString171() { return "s171"; }
-        public static string GetString172() { return "s172"; }
+        public static string GetString172() { return "s172|*"; }
         public static string GetString173() { return "s173"; }
         public static string GetString174() { return "s174"; }
         public static string GetString175() { return "s175"; }
@@ -172,9 +180,9 @@ namespace Strings
         public static string GetString196() { return "s196"; }
         public static string GetString197() { return "s197"; }
         public static string GetString199() { return "s199"; }
-        public static string GetString200() { return "s200"; }
+        public static string GetString200() { return "s200|*"; }
         public static string GetString201() { return "s201"; }
-        public static string GetString202() { return "s202"; }
+        public static string GetString202() { return "s202|*"; }
         public static string GetString203() { return "s203"; }
         public static string GetString204() { return "s204"; }
         public static string GetString205() { return "s205"; }
@@ -199,15 +207,15 @@ namespace Strings
         public static string GetString224() { return "s224"; }
         public static string GetString225() { return "s225"; }
         public static string GetString226() { return "s226"; }
-        public static string GetString227() { return "s227"; }
+        public static string GetString227() { return "0"; }
         public static string GetString228() { return "s228"; }
         public static string GetString229() { return "s229"; }
-        public static string GetString230() { return "s230"; }
-        public static string GetString231() { return "s231"; }
-        public static string GetString232() { return "s232"; }
-        public static string GetString233() { return "s233"; }
-        public static string GetString234() { return "s234"; }
-        public static string GetString235() { return "s235"; }
+        public static string GetString230() { return ""; }
+        public static string GetString231() { return ""; }
+        public static string GetString232() { return ""; }
+        public static string GetString233() { return ""; }
+        public static string GetString234() { return ""; }
+        public static string GetString235() { return ""; }
         public static string GetString236() { return "s236"; }
         public static string GetString237() { return "s237"; }
         public static string GetString238() { return "s238"; }
@@ -231,7 +239,7 @@ namespace Strings
         public static string GetString257() { return "s257"; }
         public static string GetString258() { return "s258"; }
         public static string GetString259() { return "s259"; }
-        public static string GetString260() { return "s260"; }
+        public static string GetString260() { return "s260|*"; }
         public static string GetString261() { return "s261"; }
         public static string GetString262() { return "s262"; }
         public static string GetString263() { return "s263"; }
@@ -504,7 +512,7 @@ namespace Strings
         public static string GetString569() { return "s569"; }
         public static string GetString570() { return "s570"; }
         public static string GetString571() { return "s571"; }
-        public static string GetString572() { return "s572"; }
+        public static string GetString572() { return ""; }
         public static string GetString573() { return "s573"; }
         public static string GetString574() { return "s574"; }
         public static string GetString575() { return "s575"; }
@@ -530,7 +538,7 @@ namespace Strings
         public static string GetString595() { return "s595"; }
         public static string GetString596() { return "s596"; }
         public static string GetString597() { return "s597"; }
-        public static string GetString598() { return "s598"; }
+        public static string GetString598() { return ""; }
         public static string GetString599() { return "s599"; }
         public static string GetString600() { return "s600"; }
         public static string GetString601() { return "s601s601"; }
