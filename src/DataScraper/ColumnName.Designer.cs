@@ -97,6 +97,7 @@ namespace DataScraper
 				MessageBox.Show(mainFrm.lstAlertBox.Items[23].ToString(), mainFrm.lstAlertBox.Items[45].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				mainFrm = null;
 				this.canClose = false;
+				return;
 			}
 			if(frmMine.mine)
 			{

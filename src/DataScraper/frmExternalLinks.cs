@@ -21,15 +21,15 @@ namespace DataScraper
         {
             // Reset first so that an earlier failed attempt does not keep blocking the close.
             _myallow = true;
-            if (txtstartlink.Text != StringTable.GetString0() &&
-                txtstep.Text != StringTable.GetString0() && txtcounter.Text != StringTable.GetString0())
+            if (txtstartlink.Text != StringTable.GetString0() && txtstep.Text != StringTable.GetString0() &&
+                txtcounter.Text != StringTable.GetString0() && txtCountterstep.Text != StringTable.GetString0())
             {
                 frmMine.next = true;
 
                 MainVariables.link1st = txtstartlink.Text;
                 MainVariables.linklast = txtlastLink.Text;
-                // Convert.ToInt32 throws on an empty or too-large value. txtstep and txtcounter
-                // are checked for emptiness above, but txtCountterstep is not.
+                // Convert.ToInt32 throws on a too-large value; all three boxes are checked for
+                // emptiness above.
                 MainVariables.linknumber = Convert.ToInt32(txtstep.Text);
                 MainVariables.Counter = Convert.ToInt32(txtcounter.Text);
                 MainVariables.Step = Convert.ToInt32(txtCountterstep.Text);

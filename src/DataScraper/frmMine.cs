@@ -287,15 +287,10 @@ namespace DataScraper
                 try
                 {
                     metroGridMhtml.Navigate(url);
-                    // This loop busy-waits with DoEvents until the browser reports Complete. It
-                    // has no timeout.
-                    while (metroGridMhtml.ReadyState != WebBrowserReadyState.Complete)
-                    {
-                        Application.DoEvents();
-                    }
                     timerPageWait.Interval = 1000;
                     // countdownSeconds is decreased once a second by timerPageWait_Tick. The loops
-                    // here stop when it reaches 0.
+                    // here stop when it reaches 0, so a page that never completes waits the domain
+                    // delay at most.
                     countdownSeconds = OptionalDomainDelay;
                     timerPageWait.Enabled = true;
                     timerPageWait.Start();
@@ -383,7 +378,6 @@ namespace DataScraper
                 timerWorkPeriod.Enabled = true;
                 timerWorkPeriod.Start();
                 timerPausePeriod.Interval = 1000;
-                timerPausePeriod.Enabled = true;
             }
         }
 
@@ -451,9 +445,9 @@ namespace DataScraper
             try
             {
                 mine = false;
-                // columnCount is reset so list mode starts counting filled cells from zero on the
-                // next run.
-                ColumnName.columnCount = 0;
+                // filledColumnCount is reset so list mode starts counting filled cells from zero
+                // on the next run.
+                filledColumnCount = 0;
                 dataGridView.Invoke(new MethodInvoker(PostScheduledActions));
             }
             catch (Exception ex)
@@ -1298,6 +1292,13 @@ namespace DataScraper
             Thread.Sleep(10000);
         }
 
+        private void frmMine_Load(object sender, EventArgs e)
+        {
+            Read_saveSettings();
+            enableCertainColumns();
+            PostStatus();
+        }
+
         private void enableCertainColumns()
         {
             try
@@ -1459,9 +1460,8 @@ namespace DataScraper
                 FileInfo fileInfo = new FileInfo(OutputFileName);
                 if (fileInfo.Extension == StringTable.GetString203())
                 {
-                    // CreateNew throws if the file exists, and the finally block then closes
-                    // whatever was opened.
-                    fileStream = new FileStream(OutputFileName, FileMode.CreateNew, FileAccess.Write);
+                    // Create overwrites the previous save, so every autosave writes the whole grid.
+                    fileStream = new FileStream(OutputFileName, FileMode.Create, FileAccess.Write);
                     writer = new StreamWriter(fileStream);
                     // Grid cells are read on the UI thread through Invoke because this runs on the
                     // save worker thread.
@@ -1471,7 +1471,7 @@ namespace DataScraper
                 {
                     try
                     {
-                        fileStream = new FileStream(OutputFileName, FileMode.OpenOrCreate, FileAccess.Write);
+                        fileStream = new FileStream(OutputFileName, FileMode.Create, FileAccess.Write);
                         writer = new StreamWriter(fileStream);
                         panelScrapeAll.Invoke(new MethodInvoker(delegate { WriteCsvRows(writer); }));
                     }

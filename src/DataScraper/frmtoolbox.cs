@@ -161,6 +161,8 @@ namespace DataScraper
             frmMine.next = true;
             MainVariables.NextPageMine  = true;
             MainVariables.CaptureType = "NextPage";
+            // The number of pages to mine is asked here; RobotScrapping stores it with the column.
+            new frmNext(mainfrm).ShowDialog(this);
             this.Close();
         }
 

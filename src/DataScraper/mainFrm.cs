@@ -322,6 +322,19 @@ namespace DataScraper
             }
         }
 
+        // Start-up work on its own thread: the bookmarks menu and the check on the chosen language
+        private void LanguageUpdate()
+        {
+            readLinks();
+            lsv_capturedData.Invoke(new MethodInvoker(delegate()
+            {
+                foreach (ToolStripMenuItem item in languageMenu.DropDownItems)
+                {
+                    item.Checked = item.Tag.ToString() == AppState.CacheFolder;
+                }
+            }));
+        }
+
         private void updateRegistrationMenu()
         {
             if (AppState.ym)
@@ -475,6 +488,9 @@ namespace DataScraper
                         // attached to this page.
                         HTMLDocument htmlDoc = (HTMLDocument)this.browser.Document.DomDocument;
                         this.doc = (HTMLDocumentEvents2_Event)htmlDoc;
+                        // In capture mode a page reached by a followed link, Back or Forward is
+                        // captured too.
+                        if (!captureToolStripMenuItem.Enabled) attachCapture();
                     }
                     lblStatusText.Text = StringTable.GetString242();
                     if (lblLoadingBar.Visible)
@@ -577,7 +593,7 @@ namespace DataScraper
         private void refresh()
         {
             AppState.yv = false;
-            browser.Enabled = true;
+            pnlBrowser.Enabled = true;
             lblLoadingBar.Visible = false;
             lblAlertLabel.Text = lstAlertBox.Items[62].ToString();
             newScraperToolStripButton.Enabled = true;
@@ -615,7 +631,7 @@ namespace DataScraper
         private void fullStart()
         {
             AppState.yv = false;
-            browser.Enabled = true;
+            pnlBrowser.Enabled = true;
             lblLoadingBar.Visible = false;
             lblAlertLabel.Text = lstAlertBox.Items[62].ToString();
             newScraperToolStripButton.Enabled = false;
@@ -639,6 +655,46 @@ namespace DataScraper
                 mineToolStripMenuItem.Enabled = true;
                 saveConfigToolStripButton.Enabled = true;
                 saveToolStripMenuItem.Enabled = true;
+            }
+        }
+
+        // New starts an empty scraper. In capture mode (capture command off) it ends the capture
+        // and keeps what was captured, so mining and saving open; the scheduled run relies on this.
+        private void newScraperToolStripButton_Click(object sender, EventArgs e)
+        {
+            if (captureToolStripMenuItem.Enabled)
+            {
+                MainVariables.RefreshVariables();
+                ResetVariableContainer();
+            }
+            fullStart();
+        }
+
+        // Capture mode on the loaded page, whose URL joins the pages to mine. The commands switch
+        // to refresh's set; AppState.yv is kept, since loadConfiguration clicks Capture while it
+        // still holds it.
+        private void captureToolStripButton_Click(object sender, EventArgs e)
+        {
+            bool busy = AppState.yv;
+            refresh();
+            AppState.yv = busy;
+            splitContainer.Panel2Collapsed = false;
+            if (!MainVariables.MainUrls.Contains(cboMainUrl.Text)) MainVariables.MainUrls.Add(cboMainUrl.Text);
+            attachCapture();
+        }
+
+        // The page's clicks go to doc_onclick and the element under the mouse is highlighted.
+        // Without a loaded document there is nothing to attach to.
+        private void attachCapture()
+        {
+            try
+            {
+                doc.onclick += new HTMLDocumentEvents2_onclickEventHandler(doc_onclick);
+                browser.Document.MouseOver += new HtmlElementEventHandler(HtmlElementMouseOver);
+                browser.Document.MouseLeave += new HtmlElementEventHandler(HtmlElementMouseOut);
+            }
+            catch
+            {
             }
         }
 
@@ -737,15 +793,21 @@ namespace DataScraper
                 // progress.
                 if (isMultiplexed()) { return; }
                 // The browser stays disabled until AlertTextEmpting re-enables it on the scraping
-                // thread's behalf.
-                this.browser.Enabled = false;
+                // thread's behalf. It is disabled through its panel, since WebBrowser's own
+                // Enabled setter throws NotSupportedException.
+                pnlBrowser.Enabled = false;
                 MainVariables.ActiveElement = pEvtObj.srcElement;
                 clickedElement = MainVariables.ActiveElement;
-                // The root element (no parent) is not scraped.
+                // The root element (no parent) is not scraped, and the click is released at once.
                 if (MainVariables.ActiveElement.parentElement != null && MainVariables.ActiveElement.tagName != null)
                 {
                     m_Thread = new Thread(this.RobotScrapping);
                     m_Thread.Start();
+                }
+                else
+                {
+                    AppState.yv = false;
+                    pnlBrowser.Enabled = true;
                 }
             }
             catch (Exception exc)
@@ -853,8 +915,9 @@ namespace DataScraper
                     }
                 }
 
-                // The new entry is addressed through IndexNumber; see the matching rule in
-                // loadConfiguration.
+                // The new entry is addressed through IndexNumber, set to its index here because
+                // frmMine also moves IndexNumber (as a grid row).
+                MainVariables.IndexNumber = MainVariables.Config.Count;
                 MainVariables.Config.Add(new ConfigurationClass());
                 MainVariables.Config[MainVariables.IndexNumber].Xpath = MainVariables.GlobalXpath;
                 MainVariables.Config[MainVariables.IndexNumber].Type = MainVariables.CaptureType;
@@ -1134,6 +1197,7 @@ namespace DataScraper
                     if (lsv_capturedData.Items[0].SubItems.Count - 1 != lsv_capturedData.Items[i].SubItems.Count - 1)
                     {
                         lsv_capturedData.Items[i].SubItems.Add(StringTable.GetString246());
+                        lstListview.Items[i].SubItems.Add(StringTable.GetString246());
                     }
                 }
             }
@@ -1493,7 +1557,7 @@ namespace DataScraper
         {
             try
             {
-                browser.Enabled = true;
+                pnlBrowser.Enabled = true;
                 lblAlertLabel.Text = lstAlertBox.Items[47].ToString();
                 lblLoadingBar.Visible = true;
             }
@@ -1508,7 +1572,7 @@ namespace DataScraper
             {
                 lblAlertLabel.Text = lstAlertBox.Items[62].ToString();
                 lblLoadingBar.Visible = false;
-                this.browser.Enabled = true;
+                pnlBrowser.Enabled = true;
                 browser.AllowNavigation = true;
             }
             catch
@@ -1602,6 +1666,19 @@ namespace DataScraper
             catch
             {
             }
+        }
+
+        // A follow capture takes the capture to the clicked link's page; RobotScrapping then sets
+        // FollowFlag, and Back returns to the list page.
+        private void linkFollow()
+        {
+            UpdateAlertUrl(ToAbsoluteUrl(MainVariables.MatchString, cboMainUrl.Text), false);
+        }
+
+        // The replay of a follow column goes on to the link its mining found (linkMake).
+        private void FollowURLFound()
+        {
+            UpdateAlertUrl(MainVariables.ScrapData, false);
         }
 
         // Column update
@@ -1987,9 +2064,9 @@ namespace DataScraper
 
                 foreach (XmlElement nd in node.ChildNodes)
                 {
-                    // Remove matches the stored URL attribute against the item text kept in url,
-                    // while rename matches the element text.
-                    if (nd.GetAttribute(StringTable.GetString258()).Equals(url))
+                    // Remove, like rename, matches the element text against the item text kept
+                    // in url.
+                    if (nd.InnerText.Equals(url))
                     {
                         node.RemoveChild(nd);
                         break;
@@ -2366,9 +2443,9 @@ namespace DataScraper
                         {
                             makeNewColumn();
                         }
-                        // Config[IndexNumber] is the entry just added only while IndexNumber
-                        // equals Config.Count before Add. IndexNumber is increased once per column
-                        // at the end of the loop.
+                        // Config[IndexNumber] is the entry just added: IndexNumber is set to
+                        // Config.Count before Add, as frmMine also moves it (as a grid row).
+                        MainVariables.IndexNumber = MainVariables.Config.Count;
                         MainVariables.Config.Add(new ConfigurationClass());
                         MainVariables.Config[MainVariables.IndexNumber].Xpath = MainVariables.GlobalXpath;
                         MainVariables.Config[MainVariables.IndexNumber].Type = MainVariables.CaptureType;
@@ -2507,7 +2584,7 @@ namespace DataScraper
             {
                 MainVariables.LinkList = new List<string>();
                 // With link1st "p", linknumber 3 and Counter 3, step 1 gives p3, p4, p5. Step 5
-                // ignores linknumber and gives p0, p5, p10. linklast is appended to each.
+                // gives p3, p8, p13. linklast is appended to each.
                 if (MainVariables.Step == 1)
                 {
                     for (int i = 0; i < MainVariables.Counter; i++)
@@ -2519,7 +2596,7 @@ namespace DataScraper
                 {
                     for (int i = 0; i < MainVariables.Counter; i++)
                     {
-                        MainVariables.LinkList.Add(MainVariables.link1st + (MainVariables.Step * i).ToString() + MainVariables.linklast);
+                        MainVariables.LinkList.Add(MainVariables.link1st + (MainVariables.linknumber + MainVariables.Step * i).ToString() + MainVariables.linklast);
                     }
                 }
                 lsv_capturedData.Invoke(new MethodInvoker(mainFrm_previewer));
@@ -2618,9 +2695,8 @@ namespace DataScraper
         {
             try
             {
-                // At least two rows are required, matching WriteCsv, which leaves out the last
-                // row.
-                if (lsv_capturedData.Items.Count > 1)
+                // At least one row is required.
+                if (lsv_capturedData.Items.Count > 0)
                 {
                     SaveFileDialog dialog = new SaveFileDialog();
                     saveoption option = new saveoption();
@@ -2745,7 +2821,7 @@ namespace DataScraper
             WriteCsv(writer, true);
         }
 
-        // Write the header and all rows but the last one, cells cleaned of separators
+        // Write the header and all rows, cells cleaned of separators
         private void WriteCsv(StreamWriter writer, bool withPrefix)
         {
             // A separator follows every header and every cell, the last one included, and each
@@ -2758,8 +2834,7 @@ namespace DataScraper
                     writer.Write(StringTable.GetString632());
                 }
                 writer.Write(StringTable.GetString290());
-                // The last row is left out.
-                int rowCount = lsv_capturedData.Items.Count - 1;
+                int rowCount = lsv_capturedData.Items.Count;
                 for (int row = 0; row < rowCount; row++)
                 {
                     int cellCount = lsv_capturedData.Items[row].SubItems.Count;

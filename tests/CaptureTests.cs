@@ -1,0 +1,278 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using mshtml;
+using Strings;
+using Xunit;
+
+namespace DataScraper.Tests
+{
+    public class CaptureTests
+    {
+        #region mshtml test doubles
+        private class Element : IHTMLElement
+        {
+            private static int next;
+            public List<IHTMLElement> Kids = new List<IHTMLElement>();
+            public string text;
+            public Element(string tag, Element parent, string text = null)
+            {
+                tagName = tag;
+                this.text = text;
+                sourceIndex = next++;
+                parentElement = parent;
+                if (parent != null) parent.Kids.Add(this);
+            }
+            public string innerText { get { return text ?? string.Concat(Kids.Select(k => k.innerText)); } set { } }
+            public string outerHTML { get { return "<" + tagName + ">" + innerText + "</" + tagName + ">"; } set { } }
+            public IHTMLElement parentElement { get; private set; }
+            public object children { get { return new Collection(Kids); } }
+            public string tagName { get; private set; }
+            public string className { get; set; }
+            public int sourceIndex { get; private set; }
+            public void click() { }
+        }
+
+        private class Collection : IHTMLElementCollection
+        {
+            private readonly List<IHTMLElement> items;
+            public Collection(List<IHTMLElement> items) { this.items = items; }
+            public int length { get { return items.Count; } set { } }
+            public object item(object name, object index) { return items[(int)name]; }
+            public object tags(object tag) { return new Collection(items.Where(e => e.tagName.ToUpper() == (string)tag).ToList()); }
+            public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        }
+
+        private class Document : IHTMLDocument2
+        {
+            public IHTMLElementCollection all { get; set; }
+        }
+
+        private class Click : IHTMLEventObj
+        {
+            public IHTMLElement srcElement { get; set; }
+        }
+
+        /// <summary>A table of three rows of two cells, "r0c0" to "r2c1"; cells[row, column].</summary>
+        private static Element[,] Page()
+        {
+            Element html = new Element("HTML", null);
+            Element table = new Element("TABLE", new Element("BODY", html));
+            Element[,] cells = new Element[3, 2];
+            for (int r = 0; r < 3; r++)
+            {
+                Element row = new Element("TR", table);
+                for (int c = 0; c < 2; c++) cells[r, c] = new Element("TD", row, "r" + r + "c" + c);
+            }
+            List<IHTMLElement> all = new List<IHTMLElement>();
+            Action<Element> walk = null;
+            walk = e => { all.Add(e); e.Kids.ForEach(k => walk((Element)k)); };
+            walk(html);
+            MainVariables.DOC = new Document { all = new Collection(all) };
+            return cells;
+        }
+        #endregion
+
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, Private) == null) type = type.BaseType;
+            return (T)type.GetField(name, Private).GetValue(owner);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, Private).Invoke(owner, args);
+        }
+
+        /// <summary>Runs action while a timer answers each dialog of the given type once.</summary>
+        private static void Answer(Action action, string type, Action<Form> answer)
+        {
+            HashSet<Form> done = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == type && done.Add(f)).ToList())
+                    answer(form);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>The main window after File > New scraper, with its handle for Invoke.</summary>
+        private static mainFrm NewScraper()
+        {
+            mainFrm main = new mainFrm();
+            IntPtr handle = main.Handle;
+            Call(main, "newScraperToolStripButton_Click", null, EventArgs.Empty);
+            return main;
+        }
+
+        /// <summary>A click on the element in capture mode, answered in the toolbox as inner text named column.</summary>
+        private static void Capture(mainFrm main, Element element, string column)
+        {
+            Answer(() =>
+            {
+                Call(main, "doc_onclick", new Click { srcElement = element });
+                Thread thread = Field<Thread>(main, "m_Thread");
+                while (thread.IsAlive) Application.DoEvents();
+            }, "frmtoolbox", f =>
+            {
+                MainVariables.CaptureType = StringTable.GetString88();
+                MainVariables.ColumnName = column;
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        private static string Level(string tag, int index)
+        {
+            return tag + StringTable.GetString190() + index + StringTable.GetString247();
+        }
+
+        [Fact]
+        public void TwoCapturesGiveTwoAlignedColumnsAndTheirConfig()
+        {
+            mainFrm main = NewScraper();
+            Element[,] cells = Page();
+            Capture(main, cells[0, 0], "A");
+            MainVariables.IndexNumber = 9; // as mining between the captures leaves it (a grid row)
+            Capture(main, cells[0, 1], "B");
+
+            ListView view = main.lsv_capturedData;
+            Assert.Equal(new[] { "A", "B" }, view.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            Assert.Equal(new[] { "r0c0 r0c1", "r1c0 r1c1", "r2c0 r2c1" },
+                view.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+            string table = string.Join(StringTable.GetString205(), Level("BODY", 0), Level("TABLE", 0), Level("TR", 0)) + StringTable.GetString205();
+            Assert.Equal(new[] { table + Level("TD", 0), table + Level("TD", 1) }, MainVariables.Config.Select(c => c.Xpath));
+            Assert.All(MainVariables.Config, c => Assert.Equal(StringTable.GetString88(), c.Type));
+        }
+
+        [Fact]
+        public void SavedConfigurationOpensAsTheSameConfig()
+        {
+            mainFrm main = NewScraper();
+            // The loader reads a flag as false only when it equals GetString288 (hidden), so the
+            // flags here are all true.
+            foreach (string name in new[] { "A", "B" })
+                MainVariables.Config.Add(new ConfigurationClass { Xpath = "TD[0]" + name, Type = StringTable.GetString88(), ColumnName = name,
+                    FollowLink = true, CaptureURL = true, CaptureNumber = true, CaptureEmail = true, Pages = "3", RegEXEpression = "x" + name });
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            Answer(() => Call(main, "saveConfigToolStripButton_Click", null, EventArgs.Empty), "DialogForm", f =>
+            {
+                Field<ComboBox>(Field<object>(f, "owner"), "fileNameComboBox").Text = file;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            List<ConfigurationClass> saved = MainVariables.Config;
+
+            MainVariables.RefreshVariables();
+            Page();
+            Thread load = new Thread(() => Call(main, "loadConfiguration"));
+            load.Start();
+            while (load.IsAlive) Application.DoEvents();
+
+            Func<ConfigurationClass, string> all = c => string.Join("|", c.Xpath, c.Type, c.ColumnName, c.FollowLink, c.CaptureURL,
+                c.CaptureNumber, c.CaptureEmail, c.FollowNumber, c.Pages, c.RegEXEpression, c.NextPageMine);
+            Assert.Equal(file, MainVariables.ConfigXml);
+            Assert.Equal(saved.Select(all), MainVariables.Config.Select(all));
+            Assert.Equal(new[] { "A", "B" }, main.lsv_capturedData.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+        }
+
+        [Fact]
+        public void MiningWindowOpensWithTheSettingsSavedInOptions()
+        {
+            mainFrm main = new mainFrm();
+            MainVariables.SettingXml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            frmSettings settings = new frmSettings(main);
+            Field<CheckBox>(settings, "checkBox2").Checked = true;
+            Field<TextBox>(settings, "txtProxyUSR").Text = "3";
+            Field<TextBox>(settings, "txtProxyPWD").Text = "7";
+            Field<TextBox>(settings, "txtITAD").Text = "20";
+            Field<TextBox>(settings, "txtITP").Text = "4";
+            Call(settings, "btnOk_Click", null, EventArgs.Empty);
+
+            frmMine mine = new frmMine(main);
+            Call(mine, "frmMine_Load", null, EventArgs.Empty);
+            Assert.Equal(new object[] { true, 3, 7, 20, 4 },
+                new[] { "pauseScheduleEnabled", "workMinutes", "pauseMinutes", "OptionalDomainDelay", "OptionalListDelay" }.Select(n => Field<object>(mine, n)));
+            Assert.Equal(StringTable.GetString196(), Field<ToolStripStatusLabel>(mine, "toolStripStatusLabelPauseState").Text);
+        }
+
+        [Fact]
+        public void MinedValuesLandInTheirRows()
+        {
+            frmMine mine = new frmMine(new mainFrm());
+            mine.Show(); // Mono's grid moves its current cell only once laid out
+            DataGridView grid = Field<DataGridView>(mine, "dataGridView");
+            grid.Columns.Add("A", "A");
+            grid.Columns.Add("B", "B");
+            MainVariables.RegEXString = StringTable.GetString0();
+            MainVariables.CaptureType = StringTable.GetString88();
+            MainVariables.FollowFlag = false;
+            Action<string, string> post = (column, value) =>
+            {
+                MainVariables.ColumnName = column;
+                MainVariables.ScrapData = value;
+                Call(mine, "PostScrapedValue");
+            };
+
+            // Next-page mining: from row IndexNumber on, one row per value.
+            frmMine.next = true;
+            MainVariables.IndexNumber = 1;
+            post("B", "n1");
+            post("B", "n2");
+            Assert.Equal(new object[] { null, "n1", "n2" }, Enumerable.Range(0, 3).Select(r => grid.Rows[r].Cells["B"].Value));
+
+            // List mining: a row holds one value per captured column; a stopped run's part-filled
+            // row does not shift the next run.
+            frmMine.next = false;
+            ColumnName.columnCount = 2;
+            post("A", "x");
+            Call(mine, "StopMining");
+            foreach (string[] cell in new[] { new[] { "A", "a0" }, new[] { "B", "b0" }, new[] { "A", "a1" }, new[] { "B", "b1" } })
+                post(cell[0], cell[1]);
+            Assert.Equal(new[] { "a0 b0", "a1 b1" }, Enumerable.Range(0, 2).Select(r => grid.Rows[r].Cells["A"].Value + " " + grid.Rows[r].Cells["B"].Value));
+            mine.Dispose();
+        }
+
+        [Fact]
+        public void NumberedLinksWithAStepStartAtTheStartNumber()
+        {
+            mainFrm main = NewScraper();
+            // Mono's browser never completes a page, so Stop ends the wait for the first link.
+            System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 200 };
+            stop.Tick += delegate { Field<ToolStripButton>(main, "stopToolStripButton").PerformClick(); };
+            stop.Start();
+            Answer(() => Call(main, "showExternalLinks"), "frmExternalLinks", f =>
+            {
+                Field<TextBox>(f, "txtstartlink").Text = "http://127.0.0.1/p";
+                Field<TextBox>(f, "txtstep").Text = "3";
+                Field<TextBox>(f, "txtcounter").Text = "3";
+                Field<TextBox>(f, "txtCountterstep").Text = "5";
+                Field<Button>(f, "btnnPage").PerformClick();
+            });
+            stop.Dispose();
+            Assert.Equal(new[] { "http://127.0.0.1/p3", "http://127.0.0.1/p8", "http://127.0.0.1/p13" }, MainVariables.LinkList);
+        }
+
+        [Fact]
+        public void ExportWritesEveryCapturedRow()
+        {
+            mainFrm main = NewScraper();
+            main.lsv_capturedData.Columns.Add("A");
+            main.lsv_capturedData.Items.Add("first");
+            main.lsv_capturedData.Items.Add("last");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + StringTable.GetString203());
+            main.GetType().GetField("saveFileName", Private).SetValue(main, file);
+            Call(main, "exportWorker_DoWork", null, null);
+            Assert.Contains("last" + StringTable.GetString632(), File.ReadAllText(file));
+        }
+    }
+}
