@@ -13,6 +13,26 @@ namespace Strings
     /// - 230 to 235: "" (culture names passed to new CultureInfo; the invariant culture).
     /// - 572: "" (the trial date format, parsed back by Convert.ToDateTime).
     /// - 601: "s601s601" (AppState.ya, HardwareIdentity's seed, which needs six characters).
+    /// - 275, 276: "s78/", ".s276" (the schedule file that mainFrm's scheduled run reads and
+    ///   scheduler writes: a file with an extension in the folder of TasksFolderPath (78), which
+    ///   Tasks lists and whose name without extension is the task's name).
+    /// - 277 to 280: "/s620/s621" to "/s620/s624" (XPath selectors with which the scheduled run and
+    ///   scheduler's Edit read back the fields that scheduler writes).
+    /// - 129, 133, 136: "/s139/s140/s141", "/s139/s140/s142", "/s139/s140/s143" (XPath selectors
+    ///   with which frmMine.Read_saveSettings, btnMine_Click and frmSettings read back the three
+    ///   sections that frmSettings writes).
+    /// - 286, 287: "/s261/s140/s262/s263", "/s261/s140/s264" (XPath selectors with which
+    ///   mainFrm.loadConfiguration reads back the URLs and columns that saveConfig writes).
+    /// - 185, 205: "/", "\\" (the separators of the element path that GlobalXpathGenerator builds:
+    ///   it splits its levels on '/', and miningPreviewer and frmMine split the path on '\\').
+    /// - 190, 191, 193, 247: "[", "]", "]", "]]" (the marks of one path level: tag, 190, index, then
+    ///   247 without a class or 193, class, 191 with one; RemoveClass keeps the first character of
+    ///   191, which must end the index and start 193, and the look-ahead rebuilds a level without a
+    ///   class as 193 + 191, which must equal 247; upper-casing must leave them unchanged).
+    /// - 203, 204: ".s203", ".s204" (file extensions compared with FileInfo.Extension by the export
+    ///   and frmMine's save).
+    /// - 199, 201: ".s203", ".s204" (the format that saveoption puts in AppState.K, which ends the
+    ///   save dialog's filter and so gives the file the extension that picks the writer).
     /// </summary>
     public static class StringTable
     {
@@ -110,14 +130,14 @@ namespace Strings
         public static string GetString102() { return "s102"; }
         public static string GetString112() { return "s112"; }
         public static string GetString114() { return "s114"; }
-        public static string GetString129() { return "s129"; }
+        public static string GetString129() { return "/s139/s140/s141"; }
         public static string GetString130() { return "s130"; }
         public static string GetString131() { return "s131"; }
         public static string GetString132() { return "s132"; }
-        public static string GetString133() { return "s133"; }
+        public static string GetString133() { return "/s139/s140/s142"; }
         public static string GetString134() { return "s134"; }
         public static string GetString135() { return "s135"; }
-        public static string GetString136() { return "s136"; }
+        public static string GetString136() { return "/s139/s140/s143"; }
         public static string GetString137() { return "s137"; }
         public static string GetString138() { return "s138"; }
         public static string GetString139() { return "s139"; }
@@ -166,26 +186,26 @@ namespace Strings
         public static string GetString182() { return "s182"; }
         public static string GetString183() { return "s183"; }
         public static string GetString184() { return "s184"; }
-        public static string GetString185() { return "s185"; }
+        public static string GetString185() { return "/"; }
         public static string GetString186() { return "s186"; }
         public static string GetString187() { return "s187"; }
         public static string GetString188() { return "s188"; }
         public static string GetString189() { return "s189"; }
-        public static string GetString190() { return "s190"; }
-        public static string GetString191() { return "s191"; }
+        public static string GetString190() { return "["; }
+        public static string GetString191() { return "]"; }
         public static string GetString192() { return "s192"; }
-        public static string GetString193() { return "s193"; }
+        public static string GetString193() { return "]"; }
         public static string GetString194() { return "s194"; }
         public static string GetString195() { return "s195"; }
         public static string GetString196() { return "s196"; }
         public static string GetString197() { return "s197"; }
-        public static string GetString199() { return "s199"; }
+        public static string GetString199() { return ".s203"; }
         public static string GetString200() { return "s200|*"; }
-        public static string GetString201() { return "s201"; }
+        public static string GetString201() { return ".s204"; }
         public static string GetString202() { return "s202|*"; }
-        public static string GetString203() { return "s203"; }
-        public static string GetString204() { return "s204"; }
-        public static string GetString205() { return "s205"; }
+        public static string GetString203() { return ".s203"; }
+        public static string GetString204() { return ".s204"; }
+        public static string GetString205() { return "\\"; }
         public static string GetString206() { return "s206"; }
         public static string GetString207() { return "s207"; }
         public static string GetString208() { return "s208"; }
@@ -226,7 +246,7 @@ namespace Strings
         public static string GetString244() { return "s244"; }
         public static string GetString245() { return "s245"; }
         public static string GetString246() { return "s246"; }
-        public static string GetString247() { return "s247"; }
+        public static string GetString247() { return "]]"; }
         public static string GetString248() { return "s248"; }
         public static string GetString249() { return "s249"; }
         public static string GetString250() { return "s250"; }
@@ -254,19 +274,19 @@ namespace Strings
         public static string GetString272() { return "s272"; }
         public static string GetString273() { return "s273"; }
         public static string GetString274() { return "s274"; }
-        public static string GetString275() { return "s275"; }
-        public static string GetString276() { return "s276"; }
-        public static string GetString277() { return "s277"; }
-        public static string GetString278() { return "s278"; }
-        public static string GetString279() { return "s279"; }
-        public static string GetString280() { return "s280"; }
+        public static string GetString275() { return "s78/"; }
+        public static string GetString276() { return ".s276"; }
+        public static string GetString277() { return "/s620/s621"; }
+        public static string GetString278() { return "/s620/s622"; }
+        public static string GetString279() { return "/s620/s623"; }
+        public static string GetString280() { return "/s620/s624"; }
         public static string GetString281() { return "s281"; }
         public static string GetString282() { return "s282"; }
         public static string GetString283() { return "s283"; }
         public static string GetString284() { return "s284"; }
         public static string GetString285() { return "s285"; }
-        public static string GetString286() { return "s286"; }
-        public static string GetString287() { return "s287"; }
+        public static string GetString286() { return "/s261/s140/s262/s263"; }
+        public static string GetString287() { return "/s261/s140/s264"; }
         public static string GetString288() { return "s288"; }
         public static string GetString289() { return "s289"; }
         public static string GetString290() { return "s290"; }
@@ -550,6 +570,20 @@ namespace Strings
         public static string GetString607() { return "s607"; }
         public static string GetString608() { return "s608"; }
         public static string GetString609() { return "s609"; }
+        public static string GetString610() { return "s610"; }
+        public static string GetString612() { return "s612"; }
+        public static string GetString613() { return "s613"; }
+        public static string GetString614() { return "s614"; }
+        public static string GetString615() { return "s615"; }
+        public static string GetString616() { return "s616"; }
+        public static string GetString617() { return "s617"; }
+        public static string GetString618() { return "s618"; }
+        public static string GetString619() { return "s619"; }
+        public static string GetString620() { return "s620"; }
+        public static string GetString621() { return "s621"; }
+        public static string GetString622() { return "s622"; }
+        public static string GetString623() { return "s623"; }
+        public static string GetString624() { return "s624"; }
         public static string GetString625() { return "s625"; }
         public static string GetString626() { return "s626"; }
         public static string GetString627() { return "s627"; }

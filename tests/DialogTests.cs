@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Licensing;
+using Microsoft.Win32.TaskScheduler;
+using Strings;
+using Xunit;
+
+namespace DataScraper.Tests
+{
+    public class DialogTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, Private | BindingFlags.Public) == null) type = type.BaseType;
+            return (T)type.GetField(name, Private | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, Private).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs action while a timer answers each dialog it opens, by the dialog's type name (Mono's
+        /// file dialogs are DialogForm).
+        /// </summary>
+        private static void Answer(Action action, params (string type, Action<Form> act)[] answers)
+        {
+            var done = new System.Collections.Generic.HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
+                    foreach (var answer in answers.Where(a => a.type == form.GetType().Name))
+                    {
+                        done.Add(form);
+                        answer.act(form);
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void SaveOptionChoiceDecidesTheExportWriter()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            mainFrm main = new mainFrm();
+            _ = main.Handle; // the export writes through Invoke
+            main.lsv_capturedData.Columns.Add("h1");
+            main.lsv_capturedData.Items.Add("a1");
+            main.lsv_capturedData.Items.Add("b1");
+            AppState.ym = true; // precondition: the export is reached from the licensed state
+            try
+            {
+                Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), ("saveoption", f => f.Close()));
+                Assert.Equal(StringTable.GetString0(), AppState.K);
+                Assert.Empty(Directory.GetFiles(dir));
+
+                Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty),
+                    ("saveoption", f => { Field<RadioButton>(f, "secondFormat").Checked = true; ((Button)f.AcceptButton).PerformClick(); }),
+                    ("DialogForm", f =>
+                    {
+                        Field<ComboBox>(Field<object>(f, "owner"), "fileNameComboBox").Text = Path.Combine(dir, "out");
+                        ((Button)f.AcceptButton).PerformClick();
+                    }));
+                Assert.Equal(StringTable.GetString201(), AppState.K);
+                string file = Assert.Single(Directory.GetFiles(dir));
+                Assert.Equal(StringTable.GetString204(), Path.GetExtension(file));
+                Assert.Contains(StringTable.GetString633() + "a1", File.ReadAllText(file));
+            }
+            finally { AppState.ym = false; }
+        }
+
+        [Fact]
+        public void ScheduleIsReadByTheScheduledRunAndDeletedWithItsTask()
+        {
+            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            mainFrm main = new mainFrm();
+            Tasks tasks = new Tasks(main);
+            tasks.Show();
+            Answer(() => Field<Button>(tasks, "btnNew").PerformClick(), ("scheduler", f =>
+            {
+                Field<TextBox>(f, "txtName").Text = "job";
+                Field<TextBox>(f, "txtConfig").Text = config;
+                Field<ComboBox>(f, "cmbInterval").SelectedIndex = 1;
+                Field<Button>(f, "okButton").PerformClick();
+            }));
+            TaskFolder root = new TaskService().RootFolder;
+            root.DeleteTask("job"); // from here on, the task is the one the scheduled run registers
+
+            // The run loads through Invoke, and its closing handler ends the process in a scheduled run.
+            mainFrm run = new mainFrm();
+            _ = run.Handle;
+            run.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), run, "mainFrm_FormClosing");
+            MainVariables.ShedularArg = "job";
+            try
+            {
+                MessageBoxes.Answer(() => Answer(() => Call(run, "openConfigToolStripButton_Click", null, EventArgs.Empty), ("frmMine", f => f.Close())));
+            }
+            finally { MainVariables.ShedularArg = StringTable.GetString0(); }
+            Assert.Equal(config, MainVariables.ConfigXml);
+            Task task = root.Tasks.Single(t => t.Name == "job");
+            Assert.InRange(task.Definition.Triggers[0].StartBoundary, DateTime.Now.AddMinutes(1439), DateTime.Now.AddMinutes(1440));
+            Assert.Equal("job", task.Definition.Actions[0].Arguments);
+
+            ListView list = Field<ListView>(tasks, "tasksExplorer");
+            list.Items.Cast<ListViewItem>().Single(i => Path.GetFileNameWithoutExtension(i.Text) == "job").Selected = true;
+            Field<Button>(tasks, "btnResetTask").PerformClick();
+            Assert.Empty(Directory.GetFiles(MainVariables.TasksFolderPath));
+            Assert.Empty(root.Tasks);
+            tasks.Close();
+        }
+
+        [Fact]
+        public void RenamedBookmarkReachesTheBookmarkFile()
+        {
+            mainFrm main = new mainFrm();
+            _ = main.Handle; // the menu is updated through Invoke
+            Call(main, "FoldersInitialization");
+            Call(main, "urlHistoryAdd", "http://127.0.0.1/page", "page");
+            ToolStripItem item = Field<ToolStripDropDownButton>(main, "bookmarksDropDownButton").DropDownItems.Cast<ToolStripItem>().Last();
+            Call(main, "item_MouseUp", item, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Answer(() => Call(main, "renameToolStripMenuItem_Click_1", null, EventArgs.Empty), ("RenameLink", f =>
+            {
+                ((RenameLink)f).newName.Text = "renamed";
+                ((Button)f.AcceptButton).PerformClick();
+            }));
+            Assert.Contains(">renamed<", File.ReadAllText(MainVariables.linksXml));
+        }
+    }
+}
