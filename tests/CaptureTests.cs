@@ -92,21 +92,6 @@ namespace DataScraper.Tests
             return owner.GetType().GetMethod(name, Private).Invoke(owner, args);
         }
 
-        /// <summary>Runs action while a timer answers each dialog of the given type once.</summary>
-        private static void Answer(Action action, string type, Action<Form> answer)
-        {
-            HashSet<Form> done = new HashSet<Form>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == type && done.Add(f)).ToList())
-                    answer(form);
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         /// <summary>The main window after File > New scraper, with its handle for Invoke.</summary>
         private static mainFrm NewScraper()
         {
@@ -119,17 +104,17 @@ namespace DataScraper.Tests
         /// <summary>A click on the element in capture mode, answered in the toolbox as inner text named column.</summary>
         private static void Capture(mainFrm main, Element element, string column)
         {
-            Answer(() =>
+            Dialogs.Answer(() =>
             {
                 Call(main, "doc_onclick", new Click { srcElement = element });
                 Thread thread = Field<Thread>(main, "m_Thread");
                 while (thread.IsAlive) Application.DoEvents();
-            }, "frmtoolbox", f =>
+            }, ("frmtoolbox", f =>
             {
                 MainVariables.CaptureType = StringTable.GetString88();
                 MainVariables.ColumnName = column;
                 f.DialogResult = DialogResult.OK;
-            });
+            }));
         }
 
         private static string Level(string tag, int index)
@@ -165,11 +150,11 @@ namespace DataScraper.Tests
                 MainVariables.Config.Add(new ConfigurationClass { Xpath = "TD[0]" + name, Type = StringTable.GetString88(), ColumnName = name,
                     FollowLink = true, CaptureURL = true, CaptureNumber = true, CaptureEmail = true, Pages = "3", RegEXEpression = "x" + name });
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            Answer(() => Call(main, "saveConfigToolStripButton_Click", null, EventArgs.Empty), "DialogForm", f =>
+            Dialogs.Answer(() => Call(main, "saveConfigToolStripButton_Click", null, EventArgs.Empty), ("DialogForm", f =>
             {
                 Field<ComboBox>(Field<object>(f, "owner"), "fileNameComboBox").Text = file;
                 ((Button)f.AcceptButton).PerformClick();
-            });
+            }));
             List<ConfigurationClass> saved = MainVariables.Config;
 
             MainVariables.RefreshVariables();
@@ -250,14 +235,14 @@ namespace DataScraper.Tests
             System.Windows.Forms.Timer stop = new System.Windows.Forms.Timer { Interval = 200 };
             stop.Tick += delegate { Field<ToolStripButton>(main, "stopToolStripButton").PerformClick(); };
             stop.Start();
-            Answer(() => Call(main, "showExternalLinks"), "frmExternalLinks", f =>
+            Dialogs.Answer(() => Call(main, "showExternalLinks"), ("frmExternalLinks", f =>
             {
                 Field<TextBox>(f, "txtstartlink").Text = "http://127.0.0.1/p";
                 Field<TextBox>(f, "txtstep").Text = "3";
                 Field<TextBox>(f, "txtcounter").Text = "3";
                 Field<TextBox>(f, "txtCountterstep").Text = "5";
                 Field<Button>(f, "btnnPage").PerformClick();
-            });
+            }));
             stop.Dispose();
             Assert.Equal(new[] { "http://127.0.0.1/p3", "http://127.0.0.1/p8", "http://127.0.0.1/p13" }, MainVariables.LinkList);
         }

@@ -26,28 +26,6 @@ namespace DataScraper.Tests
             owner.GetType().GetMethod(name, Private).Invoke(owner, args);
         }
 
-        /// <summary>
-        /// Runs action while a timer answers each dialog it opens, by the dialog's type name (Mono's
-        /// file dialogs are DialogForm).
-        /// </summary>
-        private static void Answer(Action action, params (string type, Action<Form> act)[] answers)
-        {
-            var done = new System.Collections.Generic.HashSet<Form>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
-                    foreach (var answer in answers.Where(a => a.type == form.GetType().Name))
-                    {
-                        done.Add(form);
-                        answer.act(form);
-                    }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         [Fact]
         public void SaveOptionChoiceDecidesTheExportWriter()
         {
@@ -60,11 +38,11 @@ namespace DataScraper.Tests
             AppState.ym = true; // precondition: the export is reached from the licensed state
             try
             {
-                Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), ("saveoption", f => f.Close()));
+                Dialogs.Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), ("saveoption", f => f.Close()));
                 Assert.Equal(StringTable.GetString0(), AppState.K);
                 Assert.Empty(Directory.GetFiles(dir));
 
-                Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty),
+                Dialogs.Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty),
                     ("saveoption", f => { Field<RadioButton>(f, "secondFormat").Checked = true; ((Button)f.AcceptButton).PerformClick(); }),
                     ("DialogForm", f =>
                     {
@@ -86,7 +64,7 @@ namespace DataScraper.Tests
             mainFrm main = new mainFrm();
             Tasks tasks = new Tasks(main);
             tasks.Show();
-            Answer(() => Field<Button>(tasks, "btnNew").PerformClick(), ("scheduler", f =>
+            Dialogs.Answer(() => Field<Button>(tasks, "btnNew").PerformClick(), ("scheduler", f =>
             {
                 Field<TextBox>(f, "txtName").Text = "job";
                 Field<TextBox>(f, "txtConfig").Text = config;
@@ -103,7 +81,7 @@ namespace DataScraper.Tests
             MainVariables.ShedularArg = "job";
             try
             {
-                MessageBoxes.Answer(() => Answer(() => Call(run, "openConfigToolStripButton_Click", null, EventArgs.Empty), ("frmMine", f => f.Close())));
+                MessageBoxes.Answer(() => Dialogs.Answer(() => Call(run, "openConfigToolStripButton_Click", null, EventArgs.Empty), ("frmMine", f => f.Close())));
             }
             finally { MainVariables.ShedularArg = StringTable.GetString0(); }
             Assert.Equal(config, MainVariables.ConfigXml);
@@ -128,7 +106,7 @@ namespace DataScraper.Tests
             Call(main, "urlHistoryAdd", "http://127.0.0.1/page", "page");
             ToolStripItem item = Field<ToolStripDropDownButton>(main, "bookmarksDropDownButton").DropDownItems.Cast<ToolStripItem>().Last();
             Call(main, "item_MouseUp", item, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Answer(() => Call(main, "renameToolStripMenuItem_Click_1", null, EventArgs.Empty), ("RenameLink", f =>
+            Dialogs.Answer(() => Call(main, "renameToolStripMenuItem_Click_1", null, EventArgs.Empty), ("RenameLink", f =>
             {
                 ((RenameLink)f).newName.Text = "renamed";
                 ((Button)f.AcceptButton).PerformClick();

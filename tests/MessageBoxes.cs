@@ -8,28 +8,46 @@ using Xunit;
 
 namespace DataScraper.Tests
 {
+    internal static class Dialogs
+    {
+        /// <summary>
+        /// Runs action while a timer answers each dialog it opens, once, by the dialog's type name
+        /// (Mono's file dialogs are DialogForm, its message boxes MessageBoxForm).
+        /// </summary>
+        internal static void Answer(Action action, params (string type, Action<Form> act)[] answers)
+        {
+            HashSet<Form> done = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
+                    foreach (var answer in answers.Where(a => a.type == form.GetType().Name))
+                    {
+                        done.Add(form);
+                        answer.act(form);
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+    }
+
     /// <summary>
-    /// Runs code that shows message boxes (Mono's are managed forms) and answers each with the
-    /// button at the given position, recording the button captions each one had.
+    /// Runs code that shows message boxes and answers each with the button at the given position,
+    /// recording the button captions each one had.
     /// </summary>
     internal static class MessageBoxes
     {
         internal static List<string[]> Answer(Action action, int button = 0)
         {
             List<string[]> shown = new List<string[]>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
+            Dialogs.Answer(action, ("MessageBoxForm", box =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    List<Button> buttons = box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).ToList();
-                    shown.Add(buttons.Select(b => b.Text).ToArray());
-                    buttons[Math.Min(button, buttons.Count - 1)].PerformClick();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+                List<Button> buttons = box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).ToList();
+                shown.Add(buttons.Select(b => b.Text).ToArray());
+                buttons[Math.Min(button, buttons.Count - 1)].PerformClick();
+            }));
             return shown;
         }
     }
