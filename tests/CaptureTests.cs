@@ -101,7 +101,7 @@ namespace DataScraper.Tests
             return main;
         }
 
-        /// <summary>A click on the element in capture mode, answered in the toolbox as inner text named column.</summary>
+        /// <summary>A click on the element in capture mode, answered with the toolbox's inner-text button and the column's name.</summary>
         private static void Capture(mainFrm main, Element element, string column)
         {
             Dialogs.Answer(() =>
@@ -109,11 +109,10 @@ namespace DataScraper.Tests
                 Call(main, "doc_onclick", new Click { srcElement = element });
                 Thread thread = Field<Thread>(main, "m_Thread");
                 while (thread.IsAlive) Application.DoEvents();
-            }, ("frmtoolbox", f =>
+            }, ("frmtoolbox", f => f.BeginInvoke(new MethodInvoker(Field<Button>(f, "btnCaptureInnerText").PerformClick))), ("ColumnName", f =>
             {
-                MainVariables.CaptureType = StringTable.GetString88();
-                MainVariables.ColumnName = column;
-                f.DialogResult = DialogResult.OK;
+                Field<TextBox>(f, "nameBox").Text = column;
+                Field<Button>(f, "okButton").PerformClick();
             }));
         }
 
@@ -228,6 +227,22 @@ namespace DataScraper.Tests
         }
 
         [Fact]
+        public void PauseHoldsMiningUntilPressedAgain()
+        {
+            frmMine mine = new frmMine(new mainFrm());
+            Call(mine, "PreScheduledActions");
+            ToolStripButton pause = Field<ToolStripButton>(mine, "metroButtonPauseMining");
+            pause.PerformClick();
+            Assert.True(Field<bool>(mine, "isScrapingPaused"));
+            System.Windows.Forms.Timer press = new System.Windows.Forms.Timer { Interval = 200 };
+            press.Tick += delegate { press.Stop(); pause.PerformClick(); };
+            press.Start();
+            Call(mine, "PausePlayCheck"); // mining's wait between values, held until the second press
+            Assert.False(Field<bool>(mine, "isScrapingPaused"));
+            mine.Dispose();
+        }
+
+        [Fact]
         public void NumberedLinksWithAStepStartAtTheStartNumber()
         {
             mainFrm main = NewScraper();
@@ -248,16 +263,20 @@ namespace DataScraper.Tests
         }
 
         [Fact]
-        public void ExportWritesEveryCapturedRow()
+        public void ExportOverAnExistingFileWritesEveryCapturedRow()
         {
             mainFrm main = NewScraper();
             main.lsv_capturedData.Columns.Add("A");
             main.lsv_capturedData.Items.Add("first");
             main.lsv_capturedData.Items.Add("last");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + StringTable.GetString203());
+            File.WriteAllText(file, "an earlier export, longer than this one");
             main.GetType().GetField("saveFileName", Private).SetValue(main, file);
             Call(main, "exportWorker_DoWork", null, null);
-            Assert.Contains("last" + StringTable.GetString632(), File.ReadAllText(file));
+            string written = File.ReadAllText(file);
+            Assert.Contains("first" + StringTable.GetString632(), written);
+            Assert.Contains("last" + StringTable.GetString632(), written);
+            Assert.DoesNotContain("earlier", written);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace DataScraper
             url();
             number();
             email();
-            MainVariables.CaptureType = "innertext";
+            MainVariables.CaptureType = Strings.StringTable.GetString88();
             MainText_To_List();
         }
 
@@ -98,7 +98,7 @@ namespace DataScraper
             url();
             number();
             email();
-            MainVariables.CaptureType = "outerhtml";
+            MainVariables.CaptureType = Strings.StringTable.GetString89();
             MainText_To_List();
         }
 
@@ -118,7 +118,7 @@ namespace DataScraper
             url();
             number();
             email();
-            MainVariables.CaptureType = "link";
+            MainVariables.CaptureType = Strings.StringTable.GetString91();
             MainText_To_List();
         }
 
@@ -160,7 +160,7 @@ namespace DataScraper
         {
             frmMine.next = true;
             MainVariables.NextPageMine  = true;
-            MainVariables.CaptureType = "NextPage";
+            MainVariables.CaptureType = Strings.StringTable.GetString96();
             // The number of pages to mine is asked here; RobotScrapping stores it with the column.
             new frmNext(mainfrm).ShowDialog(this);
             this.Close();
@@ -198,15 +198,15 @@ namespace DataScraper
             Element();
             // Refreshes the preview in the current capture mode after moving up. An empty mode
             // counts as inner text.
-            if (MainVariables.CaptureType == "" || MainVariables.CaptureType == "innertext")
+            if (MainVariables.CaptureType == "" || MainVariables.CaptureType == Strings.StringTable.GetString88())
             {
                 txtPreview.Text = MainVariables.ActiveElement.innerText;
             }
-            else if (MainVariables.CaptureType == "outerhtml")
+            else if (MainVariables.CaptureType == Strings.StringTable.GetString89())
             {
                 txtPreview.Text = MainVariables.ActiveElement.outerHTML;
             }
-            else if (MainVariables.CaptureType == "link")
+            else if (MainVariables.CaptureType == Strings.StringTable.GetString91())
             {
                 txtPreview.Text = Regex.Match(MainVariables.ActiveElement.outerHTML, @"<a[^>]+href=\" +
                             "\"" + "?(.*?)\"", RegexOptions.IgnoreCase).Groups[1].Value;
@@ -285,11 +285,11 @@ namespace DataScraper
                 string line = txtPreview.Text;
 
                 //Is RegEx starts with METACHAR flag
-                int dollar = MainVariables.RegEXString.IndexOf("$");
+                int dollar = MainVariables.RegEXString.IndexOf(Strings.StringTable.GetString98());
 
                 // The marker is searched with every "$" removed, so "$end" and "end" find the same
                 // place. A match at index 0 leaves the text uncut, because only tt > 0 trims.
-                int tt = line.IndexOf(MainVariables.RegEXString.Replace("$", ""));
+                int tt = line.IndexOf(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""));
 
                 // When the marker starts with "$", the text after the marker is cut off; otherwise
                 // the text before it is cut off. For example, with "Price: 10 EUR", the marker
@@ -304,7 +304,7 @@ namespace DataScraper
                 else
                 {
                     if (tt > 0) line = line.Remove(0, tt);
-                    line = line.Replace(MainVariables.RegEXString.Replace("$", ""), "");
+                    line = line.Replace(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""), "");
                 }
                 txtPreview.Text = line;
                 panelregex.Visible = false;
@@ -317,7 +317,7 @@ namespace DataScraper
         }
         private void btnMineText_Click(object sender, EventArgs e)
         {
-            MainVariables.CaptureType = "mineastext";
+            MainVariables.CaptureType = Strings.StringTable.GetString95();
             frmMine.mine = true;
 
             this.Close();

@@ -2771,9 +2771,7 @@ namespace DataScraper
                 FileInfo info = new FileInfo(saveFileName);
                 if (info.Extension == StringTable.GetString203())
                 {
-                    // CreateNew throws IOException when the file exists. The other branch uses
-                    // Create and overwrites the file.
-                    stream = new FileStream(saveFileName, FileMode.CreateNew, FileAccess.Write);
+                    stream = new FileStream(saveFileName, FileMode.Create, FileAccess.Write);
                     writer = new StreamWriter(stream);
                     // The rows are read from the ListView, so the writing itself runs on the UI
                     // thread through Invoke.
