@@ -122,6 +122,22 @@ namespace DataScraper.Tests
         }
 
         [Fact]
+        public void BeforeNewOnlyNewIsOfferedAndAfterItCaptureWorks()
+        {
+            mainFrm main = new mainFrm();
+            IntPtr handle = main.Handle;
+            Assert.All(new[] { "captureToolStripButton", "captureToolStripMenuItem", "externalLinksToolStripButton", "openConfigToolStripButton",
+                "openToolStripMenuItem", "saveConfigToolStripButton", "mineToolStripButton", "mineToolStripMenuItem" },
+                name => Assert.False(Field<ToolStripItem>(main, name).Enabled, name));
+            Assert.False(Field<ToolStripItem>(main, "newSessionItem").Available); // releasing a licence is for licensed users
+
+            Field<ToolStripButton>(main, "newScraperToolStripButton").PerformClick();
+            Field<ToolStripButton>(main, "captureToolStripButton").PerformClick();
+            Assert.Contains(Field<ToolStripComboBox>(main, "cboMainUrl").Text, MainVariables.MainUrls);
+            Assert.False(Field<SplitContainer>(main, "splitContainer").Panel2Collapsed);
+        }
+
+        [Fact]
         public void TwoCapturesGiveTwoAlignedColumnsAndTheirConfig()
         {
             mainFrm main = NewScraper();

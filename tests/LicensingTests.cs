@@ -27,6 +27,17 @@ namespace DataScraper.Tests
         }
 
         [Fact]
+        public void UnlicensedSaveOfMinedRowsOpensTheBuyFormInstead()
+        {
+            frmMine mine = new frmMine(new mainFrm());
+            bool bought = false, saveAsked = false;
+            Dialogs.Answer(() => typeof(frmMine).GetMethod("saveGridMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mine, new object[] { null, EventArgs.Empty }),
+                ("BuyForm", f => { bought = true; f.Close(); }), ("DialogForm", f => { saveAsked = true; f.Close(); }));
+            Assert.True(bought);
+            Assert.False(saveAsked);
+        }
+
+        [Fact]
         public void CodecDecodesWhatItEncodes()
         {
             Codec codec = new Codec();

@@ -1,6 +1,10 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Licensing;
 using Microsoft.Win32;
+using Strings;
 using Xunit;
 
 namespace DataScraper.Tests
@@ -15,6 +19,46 @@ namespace DataScraper.Tests
             MessageBoxes.Answer(() => first = Program.Start());
             Assert.IsType<BuyForm>(first);
             Assert.False(AppState.ym);
+        }
+
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        [Fact]
+        public void ChosenLanguageIsStoredAndReadAtTheNextStart()
+        {
+            mainFrm main = new mainFrm();
+            ToolStripMenuItem option = (ToolStripMenuItem)typeof(mainFrm).GetField("languageOption2", Private).GetValue(main);
+            int boxes = 0; // yes to the change, no to the restart
+            Dialogs.Answer(option.PerformClick, ("MessageBoxForm", box =>
+                box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).ElementAt(boxes++ == 0 ? 0 : 1).PerformClick()));
+            using (RegistryKey key = RegistryHelper.OpenAppKey())
+                Assert.Equal(option.Tag, key.GetValue(StringTable.GetString294()));
+
+            AppState.CacheFolder = "before the start";
+            Timer end = new Timer { Interval = 100 };
+            end.Tick += delegate
+            {
+                bool started = Application.OpenForms.OfType<BuyForm>().Any();
+                AppState.yp = true; // the buy form then closes without ending the process, as after its own buttons
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                if (!started) return;
+                end.Stop();
+                Application.ExitThread();
+            };
+            end.Start();
+            typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            Assert.Equal(option.Tag, AppState.CacheFolder);
+        }
+
+        [Fact]
+        public void UpdateCheckWithoutServerShowsTheRefusalAndKeepsTheWindow()
+        {
+            mainFrm main = new mainFrm();
+            string shown = null;
+            Dialogs.Answer(() => typeof(mainFrm).GetMethod("checkUpdatesToolStripMenuItem_Click", Private).Invoke(main, new object[] { null, EventArgs.Empty }),
+                ("MessageBoxForm", box => { shown = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box); box.Close(); }));
+            Assert.Equal(main.extraAlertBox.Items[17].ToString(), shown);
+            Assert.False(main.IsDisposed);
         }
 
         [Fact]

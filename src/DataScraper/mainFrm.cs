@@ -291,6 +291,9 @@ namespace DataScraper
                 FoldersInitialization();
                 updateRegistrationMenu();
 
+                // Under Mono, Invoke on a control without a handle runs on the calling thread, so the
+                // list's handle is made here, on the UI thread, before other threads invoke on it.
+                IntPtr listHandle = lsv_capturedData.Handle;
                 Thread startupThread = new Thread(new ThreadStart(LanguageUpdate));
                 startupThread.SetApartmentState(ApartmentState.STA);
                 startupThread.Start();
@@ -304,6 +307,8 @@ namespace DataScraper
                         Application.DoEvents();
                     }
                     AppState.yv = false;
+                    // Open starts disabled until New has made the scraper.
+                    newScraperToolStripButton.PerformClick();
                     openConfigToolStripButton.PerformClick();
                 }
             }
@@ -658,11 +663,12 @@ namespace DataScraper
             }
         }
 
-        // New starts an empty scraper. In capture mode (capture command off) it ends the capture
-        // and keeps what was captured, so mining and saving open; the scheduled run relies on this.
+        // New starts an empty scraper before the first capture (the captured list still hidden). In
+        // capture mode it ends the capture and keeps what was captured, so mining and saving open;
+        // the scheduled run relies on this.
         private void newScraperToolStripButton_Click(object sender, EventArgs e)
         {
-            if (captureToolStripMenuItem.Enabled)
+            if (splitContainer.Panel2Collapsed)
             {
                 MainVariables.RefreshVariables();
                 ResetVariableContainer();

@@ -239,7 +239,12 @@ namespace Licensing
             public string TargetPath;
             internal void Launch()
             {
-                Process.Start(TargetPath);
+                try
+                {
+                    Process.Start(TargetPath);
+                }
+                catch
+                { }
             }
         }
 
