@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using mshtml;
 using Strings;
 using Xunit;
+using static DataScraper.Tests.Members;
 
 namespace DataScraper.Tests
 {
@@ -77,20 +78,6 @@ namespace DataScraper.Tests
             return cells;
         }
         #endregion
-
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Private) == null) type = type.BaseType;
-            return (T)type.GetField(name, Private).GetValue(owner);
-        }
-
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, Private).Invoke(owner, args);
-        }
 
         /// <summary>The main window after File > New scraper, with its handle for Invoke.</summary>
         private static mainFrm NewScraper()
@@ -287,7 +274,7 @@ namespace DataScraper.Tests
             main.lsv_capturedData.Items.Add("last");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + StringTable.GetString203());
             File.WriteAllText(file, "an earlier export, longer than this one");
-            main.GetType().GetField("saveFileName", Private).SetValue(main, file);
+            main.GetType().GetField("saveFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, file);
             Call(main, "exportWorker_DoWork", null, null);
             string written = File.ReadAllText(file);
             Assert.Contains("first" + StringTable.GetString632(), written);

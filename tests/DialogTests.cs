@@ -1,31 +1,17 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Licensing;
 using Microsoft.Win32.TaskScheduler;
 using Strings;
 using Xunit;
+using static DataScraper.Tests.Members;
 
 namespace DataScraper.Tests
 {
     public class DialogTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Private | BindingFlags.Public) == null) type = type.BaseType;
-            return (T)type.GetField(name, Private | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, Private).Invoke(owner, args);
-        }
-
         [Fact]
         public void SaveOptionChoiceDecidesTheExportWriter()
         {

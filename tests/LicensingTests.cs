@@ -1,10 +1,10 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Licensing;
 using Microsoft.Win32;
 using Strings;
 using Xunit;
+using static DataScraper.Tests.Members;
 
 namespace DataScraper.Tests
 {
@@ -31,7 +31,7 @@ namespace DataScraper.Tests
         {
             frmMine mine = new frmMine(new mainFrm());
             bool bought = false, saveAsked = false;
-            Dialogs.Answer(() => typeof(frmMine).GetMethod("saveGridMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mine, new object[] { null, EventArgs.Empty }),
+            Dialogs.Answer(() => Call(mine, "saveGridMenuItem_Click", null, EventArgs.Empty),
                 ("BuyForm", f => { bought = true; f.Close(); }), ("DialogForm", f => { saveAsked = true; f.Close(); }));
             Assert.True(bought);
             Assert.False(saveAsked);
@@ -63,8 +63,8 @@ namespace DataScraper.Tests
         {
             BuyForm form = new BuyForm();
             foreach (string box in new[] { "LocationBox", "Country", "City", "UserCode", "UserName", "Idemail" })
-                ((TextBox)typeof(BuyForm).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "any-key";
-            var shown = MessageBoxes.Answer(() => typeof(BuyForm).GetMethod("ConLicnse_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+                Field<TextBox>(form, box).Text = "any-key";
+            var shown = MessageBoxes.Answer(() => Call(form, "ConLicnse_Click", null, EventArgs.Empty));
             Assert.Single(shown);
             Assert.False(AppState.ym);
             Assert.Null(Stored(StringTable.GetString550()));
@@ -94,7 +94,7 @@ namespace DataScraper.Tests
         {
             BuyForm form = new BuyForm();
             bool valid = true;
-            var shown = MessageBoxes.Answer(() => valid = (bool)typeof(BuyForm).GetMethod("VariableStringValidation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+            var shown = MessageBoxes.Answer(() => valid = (bool)Call(form, "VariableStringValidation"));
             Assert.False(valid);
             Assert.Single(shown);
         }

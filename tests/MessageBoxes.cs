@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,24 @@ namespace DataScraper.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+        }
+    }
+
+    /// <summary>Reaches a form's own fields and handlers, as its events do.</summary>
+    internal static class Members
+    {
+        private const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        internal static T Field<T>(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, Instance).GetValue(owner);
+        }
+
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, Instance).Invoke(owner, args);
         }
     }
 

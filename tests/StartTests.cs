@@ -6,6 +6,7 @@ using Licensing;
 using Microsoft.Win32;
 using Strings;
 using Xunit;
+using static DataScraper.Tests.Members;
 
 namespace DataScraper.Tests
 {
@@ -21,13 +22,11 @@ namespace DataScraper.Tests
             Assert.False(AppState.ym);
         }
 
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
         [Fact]
         public void ChosenLanguageIsStoredAndReadAtTheNextStart()
         {
             mainFrm main = new mainFrm();
-            ToolStripMenuItem option = (ToolStripMenuItem)typeof(mainFrm).GetField("languageOption2", Private).GetValue(main);
+            ToolStripMenuItem option = Field<ToolStripMenuItem>(main, "languageOption2");
             int boxes = 0; // yes to the change, no to the restart
             Dialogs.Answer(option.PerformClick, ("MessageBoxForm", box =>
                 box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).ElementAt(boxes++ == 0 ? 0 : 1).PerformClick()));
@@ -55,8 +54,8 @@ namespace DataScraper.Tests
         {
             mainFrm main = new mainFrm();
             string shown = null;
-            Dialogs.Answer(() => typeof(mainFrm).GetMethod("checkUpdatesToolStripMenuItem_Click", Private).Invoke(main, new object[] { null, EventArgs.Empty }),
-                ("MessageBoxForm", box => { shown = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box); box.Close(); }));
+            Dialogs.Answer(() => Call(main, "checkUpdatesToolStripMenuItem_Click", null, EventArgs.Empty),
+                ("MessageBoxForm", box => { shown = Field<string>(box, "msgbox_text"); box.Close(); }));
             Assert.Equal(main.extraAlertBox.Items[17].ToString(), shown);
             Assert.False(main.IsDisposed);
         }
