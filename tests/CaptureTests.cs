@@ -193,6 +193,41 @@ namespace DataScraper.Tests
         }
 
         [Fact]
+        public void ScheduledRunMinesTheSchedulesPagesAndClosesByItself()
+        {
+            mainFrm main = NewScraper();
+            MainVariables.SettingXml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            frmSettings settings = new frmSettings(main);
+            Field<TextBox>(settings, "txtITAD").Text = "1";
+            Field<TextBox>(settings, "txtITP").Text = "1";
+            Call(settings, "btnOk_Click", null, EventArgs.Empty);
+            string[] urls = { "http://127.0.0.1/1", "http://127.0.0.1/2", "http://127.0.0.1/3" };
+            MainVariables.MainUrls.AddRange(urls);
+            MainVariables.Config.Add(new ConfigurationClass { Xpath = "TD[0]]", Type = StringTable.GetString88(), ColumnName = "A", RegEXEpression = "" });
+            frmMine.next = true;
+            MainVariables.ShedulePages = "2";
+            MainVariables.ShedularArg = "job";
+            frmMine mine = null;
+            try
+            {
+                Dialogs.Answer(() => Call(main, "mineToolStripButton_Click", null, EventArgs.Empty), ("frmMine", f =>
+                {
+                    mine = (frmMine)f;
+                    // A window that waits for Start is closed after a while, so the test fails instead of hanging.
+                    System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer { Interval = 30000 };
+                    wait.Tick += delegate { wait.Stop(); if (!f.IsDisposed) f.Close(); };
+                    wait.Start();
+                }), ("MessageBoxForm", box => box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).First().PerformClick()));
+            }
+            finally
+            {
+                MainVariables.ShedularArg = StringTable.GetString0();
+            }
+            Assert.Equal(urls[1], Field<string>(mine, "currentUrl"));
+            Assert.False(mine.Visible);
+        }
+
+        [Fact]
         public void MinedValuesLandInTheirRows()
         {
             frmMine mine = new frmMine(new mainFrm());

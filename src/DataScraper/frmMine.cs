@@ -1297,6 +1297,49 @@ namespace DataScraper
             Read_saveSettings();
             enableCertainColumns();
             PostStatus();
+            // A scheduled run mines by itself once the window is shown.
+            if (MainVariables.ShedularArg != StringTable.GetString0())
+            {
+                BeginInvoke(new MethodInvoker(MineScheduledPages));
+            }
+        }
+
+        /// <summary>
+        /// Mines the schedule's pages as Start does, saves the grid to the settings' save path
+        /// when the schedule asks for it (licensed only, as every save), then closes without the
+        /// prompt, so that mainFrm closes too.
+        /// </summary>
+        private void MineScheduledPages()
+        {
+            try
+            {
+                metroToggleColumnAllScrape.Checked = false;
+                metroNumericUpDownMaxRow.Value = Convert.ToDecimal(MainVariables.ShedulePages);
+                metroButtonStartMining.PerformClick();
+                // An autosave during the run ends Start's wait early, so the mining thread is
+                // waited for here.
+                while (mineUrlsThread != null && mineUrlsThread.IsAlive)
+                {
+                    Application.DoEvents();
+                }
+                if (AppState.ym && Convert.ToBoolean(MainVariables.SheduleSaveResult) && RemoteSaveStoragePath != StringTable.GetString0() && RemoteSaveStoragePath != null)
+                {
+                    OutputFileName = RemoteSaveStoragePath;
+                    saveBackgroundWorker.RunWorkerAsync();
+                    while (saveBackgroundWorker.IsBusy)
+                    {
+                        Application.DoEvents();
+                    }
+                }
+            }
+            catch
+            {
+            }
+            finally
+            {
+                CloseDataminerFlag = true;
+                Close();
+            }
         }
 
         private void enableCertainColumns()
