@@ -59,16 +59,22 @@ namespace DataScraper.Tests
             public IHTMLElement srcElement { get; set; }
         }
 
-        /// <summary>A table of three rows of two cells, "r0c0" to "r2c1"; cells[row, column].</summary>
-        private static Element[,] Page()
+        /// <summary>
+        /// A table of three rows (unless told) of two cells, then any further tables of rows of
+        /// one cell, "r0c0" on; cells[row, column], the rows counted on through the tables.
+        /// </summary>
+        private static Element[,] Page(params int[] tables)
         {
+            if (tables.Length == 0) tables = new[] { 3 };
             Element html = new Element("HTML", null);
-            Element table = new Element("TABLE", new Element("BODY", html));
-            Element[,] cells = new Element[3, 2];
-            for (int r = 0; r < 3; r++)
+            Element body = new Element("BODY", html);
+            Element[,] cells = new Element[tables.Sum(), 2];
+            Element table = null;
+            for (int r = 0, t = 0; r < cells.GetLength(0); r++)
             {
+                if (r == tables.Take(t).Sum()) { table = new Element("TABLE", body); t++; }
                 Element row = new Element("TR", table);
-                for (int c = 0; c < 2; c++) cells[r, c] = new Element("TD", row, "r" + r + "c" + c);
+                for (int c = 0; c < (t == 1 ? 2 : 1); c++) cells[r, c] = new Element("TD", row, "r" + r + "c" + c);
             }
             List<IHTMLElement> all = new List<IHTMLElement>();
             Action<Element> walk = null;
@@ -129,6 +135,9 @@ namespace DataScraper.Tests
         {
             mainFrm main = NewScraper();
             Element[,] cells = Page();
+            IHTMLElement root = cells[0, 0];
+            while (root.parentElement != null) root = root.parentElement;
+            Call(main, "doc_onclick", new Click { srcElement = root }); // not captured, and not left busy
             Capture(main, cells[0, 0], "A");
             MainVariables.IndexNumber = 9; // as mining between the captures leaves it (a grid row)
             Capture(main, cells[0, 1], "B");
@@ -140,6 +149,45 @@ namespace DataScraper.Tests
             string table = string.Join(StringTable.GetString205(), Level("BODY", 0), Level("TABLE", 0), Level("TR", 0)) + StringTable.GetString205();
             Assert.Equal(new[] { table + Level("TD", 0), table + Level("TD", 1) }, MainVariables.Config.Select(c => c.Xpath));
             Assert.All(MainVariables.Config, c => Assert.Equal(StringTable.GetString88(), c.Type));
+        }
+
+        [Fact]
+        public void AColumnLongerThanTheFirstFillsItsOwnCellsInNewRows()
+        {
+            mainFrm main = NewScraper();
+            Element[,] cells = Page(3, 4);
+            Capture(main, cells[0, 1], "A");
+            Capture(main, cells[1, 1], "B");
+            Capture(main, cells[3, 0], "C");
+            // C's clicked cell is its row's only one, so the toolbox takes the row.
+            Assert.Equal(new[] { "r0c0r0c1", "r1c0r1c1", "r2c0r2c1", "r3c0", "r4c0", "r5c0", "r6c0" },
+                main.lsv_capturedData.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+        }
+
+        [Fact]
+        public void ToolboxCapturesTheElementItsPreviewShowsAndAsksAgainForAnEmptyName()
+        {
+            mainFrm main = NewScraper();
+            Element[,] cells = Page();
+            MainVariables.ActiveElement = cells[0, 0];
+            frmtoolbox box = new frmtoolbox(main);
+            Call(box, "nextElement_Click", null, EventArgs.Empty);
+            Call(box, "nextElement_Click", null, EventArgs.Empty); // the sibling r0c1
+            Call(box, "btxNext_Click", null, EventArgs.Empty); // up from the clicked cell to its row
+            Assert.Equal("r0c0r0c1", Field<TextBox>(box, "txtPreview").Text);
+            Dialogs.Answer(() => Call(box, "btnCapture_InnerText_Click", null, EventArgs.Empty), ("ColumnName", f =>
+            {
+                Field<TextBox>(f, "nameBox").Text = "A";
+                Field<Button>(f, "okButton").PerformClick();
+            }));
+            Assert.Same(cells[0, 0].parentElement, MainVariables.ActiveElement);
+
+            frmMine.mine = true;
+            ColumnName.columnCount = 0;
+            MessageBoxes.Answer(() => Call(new ColumnName(), "okButton_Click", null, EventArgs.Empty));
+            frmMine.mine = false;
+            Assert.Equal(0, ColumnName.columnCount);
+            Assert.Equal("A", MainVariables.ColumnName);
         }
 
         [Fact]
@@ -190,6 +238,14 @@ namespace DataScraper.Tests
             Assert.Equal(new object[] { true, 3, 7, 20, 4 },
                 new[] { "pauseScheduleEnabled", "workMinutes", "pauseMinutes", "OptionalDomainDelay", "OptionalListDelay" }.Select(n => Field<object>(mine, n)));
             Assert.Equal(StringTable.GetString196(), Field<ToolStripStatusLabel>(mine, "toolStripStatusLabelPauseState").Text);
+
+            // Without the pause schedule or autosave, and the second delay left empty
+            settings = new frmSettings(main);
+            Field<TextBox>(settings, "txtITAD").Text = "30";
+            Call(settings, "btnOk_Click", null, EventArgs.Empty);
+            mine = new frmMine(main);
+            Call(mine, "frmMine_Load", null, EventArgs.Empty);
+            Assert.Equal(new object[] { 30, 5 }, new[] { "OptionalDomainDelay", "OptionalListDelay" }.Select(n => Field<object>(mine, n)));
         }
 
         [Fact]
@@ -265,6 +321,28 @@ namespace DataScraper.Tests
         }
 
         [Fact]
+        public void MiningSavesOverAnEarlierLongerFileInBothFormats()
+        {
+            frmMine mine = new frmMine(new mainFrm());
+            mine.Show(); // the rows are read through Invoke
+            DataGridView grid = Field<DataGridView>(mine, "dataGridView");
+            grid.Columns.Add("A", "A");
+            grid.Rows.Add("first");
+            grid.Rows.Add("second");
+            foreach (string extension in new[] { StringTable.GetString203(), StringTable.GetString204() })
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+                File.WriteAllText(file, "an earlier save, longer than this one");
+                mine.GetType().GetField("OutputFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(mine, file);
+                Call(mine, "SaveExcel", null, null);
+                string written = File.ReadAllText(file);
+                Assert.Contains("first", written);
+                Assert.DoesNotContain("earlier", written);
+            }
+            mine.Dispose();
+        }
+
+        [Fact]
         public void PauseHoldsMiningUntilPressedAgain()
         {
             frmMine mine = new frmMine(new mainFrm());
@@ -298,6 +376,15 @@ namespace DataScraper.Tests
             }));
             stop.Dispose();
             Assert.Equal(new[] { "http://127.0.0.1/p3", "http://127.0.0.1/p8", "http://127.0.0.1/p13" }, MainVariables.LinkList);
+
+            // An empty step box is asked for again, and nothing is taken from the boxes.
+            frmExternalLinks links = new frmExternalLinks(main);
+            Field<TextBox>(links, "txtstartlink").Text = "http://127.0.0.1/q";
+            Field<TextBox>(links, "txtstep").Text = "1";
+            Field<TextBox>(links, "txtcounter").Text = "2";
+            MessageBoxes.Answer(() => Call(links, "btnnPage_Click", null, EventArgs.Empty));
+            Assert.False(Field<bool>(links, "_myallow"));
+            Assert.Equal("http://127.0.0.1/p", MainVariables.link1st);
         }
 
         [Fact]

@@ -98,6 +98,17 @@ namespace DataScraper.Tests
                 ((Button)f.AcceptButton).PerformClick();
             }));
             Assert.Contains(">renamed<", File.ReadAllText(MainVariables.linksXml));
+
+            // Mono's browser never completes a page, so Stop ends the wait.
+            Timer stop = new Timer { Interval = 200 };
+            stop.Tick += delegate { Call(main, "stopToolStripButton_Click", null, EventArgs.Empty); };
+            stop.Start();
+            Call(main, "item_Click", item, EventArgs.Empty);
+            stop.Dispose();
+            Assert.Equal("http://127.0.0.1/page", AppState.H);
+            Call(main, "item_MouseUp", item, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(main, "RemoveToolStripMenuItem_Click_1", null, EventArgs.Empty);
+            Assert.DoesNotContain("renamed", File.ReadAllText(MainVariables.linksXml));
         }
     }
 }

@@ -95,6 +95,7 @@ namespace DataScraper
 					mainFrm.lstAlertBox.Items[10].ToString()
 				});
 				MessageBox.Show(mainFrm.lstAlertBox.Items[23].ToString(), mainFrm.lstAlertBox.Items[45].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				mainFrm.Dispose();
 				mainFrm = null;
 				this.canClose = false;
 				return;

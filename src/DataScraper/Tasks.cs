@@ -93,6 +93,7 @@ namespace DataScraper
                         // the earlier file listing.
                         scheduler editTask = new scheduler(taskFilePath, _MainFormRef);
                         editTask.ShowDialog();
+                        editTask.Dispose();
                         FillListView();
                     }
                 }
@@ -102,6 +103,7 @@ namespace DataScraper
         {
             scheduler newTask = new scheduler(_MainFormRef);
             newTask.ShowDialog();
+            newTask.Dispose();
             FillListView();
         }
 

@@ -187,6 +187,7 @@ namespace DataScraper
                     }));
                 }
             }
+            webClient.Dispose();
             SaveDataGridUpdate();
             // After list data, links are mined only if mine is still set; StopMining clears it.
             if (mine)
@@ -1182,13 +1183,18 @@ namespace DataScraper
         {
             if (objFrmSettings.InvokeRequired)
             {
+                bool autoSaveOff = false;
                 objFrmSettings.Invoke(new MethodInvoker(delegate
                 {
                     if (frmSettings.autoSave != true)
                     {
-                        return;
+                        autoSaveOff = true;
                     }
                 }));
+                if (autoSaveOff)
+                {
+                    return;
+                }
             }
             else
             {
@@ -1678,7 +1684,7 @@ namespace DataScraper
                         // below applies.
                         if (matchPosition > 0)
                             scrapedText = scrapedText.Substring(0, matchPosition);
-                        scrapedText = scrapedText.Replace(MainVariables.RegEXString, StringTable.GetString0());
+                        scrapedText = scrapedText.Replace(MainVariables.RegEXString.Replace(StringTable.GetString98(), StringTable.GetString0()), StringTable.GetString0());
                     }
                     else
                     {

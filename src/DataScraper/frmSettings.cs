@@ -231,10 +231,8 @@ namespace DataScraper
                         writer.WriteStartElement(StringTable.GetString139());
                         writer.WriteStartElement(StringTable.GetString140());
 
-                        // This branch also requires ITP to be filled. Otherwise the file holds
-                        // only the two wrapper elements, and the next load finds no credential
-                        // section.
-                        if (txtITAD.Text != StringTable.GetString0() && txtITP.Text != StringTable.GetString0())
+                        // As in the branch above, ITP is written even when it is empty.
+                        if (txtITAD.Text != StringTable.GetString0())
                         {
                             writer.WriteStartElement(StringTable.GetString143());
 

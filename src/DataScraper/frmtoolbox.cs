@@ -64,6 +64,7 @@ namespace DataScraper
             {
                 flag = false;
             }
+            column.Dispose();
         }
         /// <summary>
         /// Only overrides ActiveElement after a sibling is picked through the next-element menu;
@@ -187,6 +188,9 @@ namespace DataScraper
         }
         private void btxNext_Click(object sender, EventArgs e)
         {
+            // The climb starts from ActiveElement, so a sibling picked earlier is no longer the one
+            // to capture.
+            element = null;
             // At the root the element stays as it is.
             if (MainVariables.ActiveElement.parentElement != null)
             {
@@ -247,14 +251,13 @@ namespace DataScraper
             }
 
             // The counter walks the siblings one per click and goes back to 0 after the last one.
-            // The reset click shows item 0 but does not advance, so item 0 is shown twice in a
-            // row.
             if (counter >= webElements.length)
             {
                 counter = 0;
                 element = (IHTMLElement)webElements.item(counter, Type.Missing);
                 if (element != null)
                 { txtPreview.Text = element.innerText; }
+                counter++;
             }
             else
             {
@@ -297,9 +300,7 @@ namespace DataScraper
                 if (dollar == 0)
                 {
                     if (tt > 0) line = line.Substring(0, tt);
-                    // This Replace uses the marker with its "$" still in it, so the plain marker
-                    // text stays in the preview. The other branch strips every copy of the marker.
-                    line = line.Replace(MainVariables.RegEXString, "");
+                    line = line.Replace(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""), "");
                 }
                 else
                 {

@@ -428,7 +428,7 @@ namespace DataScraper
                     XmlElement el = doc.DocumentElement;
                     foreach (XmlElement node in el.ChildNodes)
                     {
-                        this.addMenuItem(node.InnerText);
+                        this.addMenuItem(node.InnerText, node.GetAttribute(StringTable.GetString258()));
                     }
                 }
             }
@@ -439,16 +439,17 @@ namespace DataScraper
         }
 
         // add items to history lists
-        private void addMenuItem(string text)
+        private void addMenuItem(string text, string link)
         {
             // Runs through Invoke so it can be called from any thread. Handlers are attached to
-            // the item just added, the last index.
+            // the item just added, the last index, which keeps its URL as Tag.
             this.lsv_capturedData.Invoke(new MethodInvoker(delegate()
             {
                 try
                 {
                     bookmarksDropDownButton.DropDownItems.Add(text);
                     int i = bookmarksDropDownButton.DropDownItems.Count - 1;
+                    bookmarksDropDownButton.DropDownItems[i].Tag = link;
                     bookmarksDropDownButton.DropDownItems[i].Click += new EventHandler(item_Click);
                     bookmarksDropDownButton.DropDownItems[i].MouseUp += new MouseEventHandler(item_MouseUp);
                 }
@@ -1511,7 +1512,7 @@ namespace DataScraper
                 if (markerIndex == 0)
                 {
                     if (position > 0) data = data.Substring(0, position);
-                    data = data.Replace(MainVariables.RegEXString, StringTable.GetString0());
+                    data = data.Replace(MainVariables.RegEXString.Replace(StringTable.GetString98(), StringTable.GetString0()), StringTable.GetString0());
                 }
                 else
                 {
@@ -1719,13 +1720,18 @@ namespace DataScraper
                     // With more than one column, each value goes into row rowIndex as a new cell,
                     // and a row is created when rowIndex reaches the end. Example: column one made
                     // 5 rows and column two yields 7 values; rows 0 to 4 get a second cell, and
-                    // rows 5 and 6 are created with GetString459 as their first cell.
+                    // rows 5 and 6 are created with GetString459 in each earlier column's cell.
                     if (lsv_capturedData.Columns.Count > 1)                   // Sub-item regist
                     {
                         if (rowIndex == lsv_capturedData.Items.Count)
                         {
                             lsv_capturedData.Items.Add(StringTable.GetString459());
                             lstListview.Items.Add(StringTable.GetString459());
+                            while (lsv_capturedData.Items[rowIndex].SubItems.Count < lsv_capturedData.Columns.Count - 1)
+                            {
+                                lsv_capturedData.Items[rowIndex].SubItems.Add(StringTable.GetString459());
+                                lstListview.Items[rowIndex].SubItems.Add(StringTable.GetString459());
+                            }
                         }
 
                         lsv_capturedData.Items[rowIndex].SubItems.Add(MainVariables.ScrapData);
@@ -2012,7 +2018,7 @@ namespace DataScraper
                 }
                 doc.Save(MainVariables.linksXml);
 
-                addMenuItem(link.InnerText);
+                addMenuItem(link.InnerText, strUrl);
             }
             catch (Exception exc)
             {
@@ -2043,7 +2049,7 @@ namespace DataScraper
             try
             {
                 toolStripMenuItem = (ToolStripMenuItem)sender;
-                UpdateAlertUrl(toolStripMenuItem.Text, false);
+                UpdateAlertUrl(toolStripMenuItem.Tag.ToString(), false);
             }
             catch (Exception exc)
             {
@@ -2053,7 +2059,7 @@ namespace DataScraper
 
         private void openUrlToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            UpdateAlertUrl(url, false);
+            UpdateAlertUrl(toolStripMenuItem.Tag.ToString(), false);
         }
 
         // historyUrl's "Remove" contextMenu
@@ -2221,8 +2227,9 @@ namespace DataScraper
                     writer.Close();
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show(exc.Message + exc.StackTrace);
             }
             finally
             {
@@ -2235,6 +2242,7 @@ namespace DataScraper
         // Open a saved configuration (or the scheduled one) and run it
         private void openConfigToolStripButton_Click(object sender, EventArgs e)
         {
+            bool loading = false;
             try
             {
                 if (isMultiplexed())
@@ -2250,6 +2258,8 @@ namespace DataScraper
                         MainVariables.ConfigXml = openFileDialog.FileName;
                         m_Thread = new Thread(new ThreadStart(loadConfiguration));
                         m_Thread.Start();
+                        // loadConfiguration clears AppState.yv when it ends.
+                        loading = true;
                     }
                 }
                 else
@@ -2337,7 +2347,7 @@ namespace DataScraper
             }
             finally
             {
-                AppState.yv = false;
+                if (!loading) AppState.yv = false;
                 // Only scheduled runs continue into a mining pass and then close. That close takes
                 // the non-interactive branch of mainFrm_FormClosing.
                 if (MainVariables.ShedularArg != StringTable.GetString0())
@@ -2549,7 +2559,7 @@ namespace DataScraper
             }
             finally
             {
-                lblStatusText.Text = StringTable.GetString242();
+                lblAlertLabel.Invoke(new MethodInvoker(delegate() { lblStatusText.Text = StringTable.GetString242(); }));
                 lblAlertLabel.Invoke(new MethodInvoker(AfterScrappingMiningThread));
                 AppState.yv = false;
             }
@@ -2908,6 +2918,7 @@ namespace DataScraper
             if (regkey != null)
             {
                 regkey.SetValue(StringTable.GetString294(), AppState.CacheFolder);
+                regkey.Close();
             }
 
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
