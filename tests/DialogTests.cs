@@ -84,7 +84,7 @@ namespace DataScraper.Tests
         }
 
         [Fact]
-        public void RenamedBookmarkReachesTheBookmarkFile()
+        public void RenamedBookmarkIsStoredOpensItsUrlAndIsRemoved()
         {
             mainFrm main = new mainFrm();
             _ = main.Handle; // the menu is updated through Invoke
