@@ -25,7 +25,7 @@ namespace DataScraper.Tests
             try
             {
                 Dialogs.Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), ("saveoption", f => f.Close()));
-                Assert.Equal(StringTable.GetString0(), AppState.K);
+                Assert.Equal(StringTable.GetString0(), AppState.SaveFormat);
                 Assert.Empty(Directory.GetFiles(dir));
 
                 Dialogs.Answer(() => Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty),
@@ -35,7 +35,7 @@ namespace DataScraper.Tests
                         Field<ComboBox>(Field<object>(f, "owner"), "fileNameComboBox").Text = Path.Combine(dir, "out");
                         ((Button)f.AcceptButton).PerformClick();
                     }));
-                Assert.Equal(StringTable.GetString201(), AppState.K);
+                Assert.Equal(StringTable.GetString201(), AppState.SaveFormat);
                 string file = Assert.Single(Directory.GetFiles(dir));
                 Assert.Equal(StringTable.GetString204(), Path.GetExtension(file));
                 Assert.Contains(StringTable.GetString633() + "a1", File.ReadAllText(file));
@@ -105,7 +105,7 @@ namespace DataScraper.Tests
             stop.Start();
             Call(main, "item_Click", item, EventArgs.Empty);
             stop.Dispose();
-            Assert.Equal("http://127.0.0.1/page", AppState.H);
+            Assert.Equal("http://127.0.0.1/page", AppState.CurrentUrl);
             Call(main, "item_MouseUp", item, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Call(main, "RemoveToolStripMenuItem_Click_1", null, EventArgs.Empty);
             Assert.DoesNotContain("renamed", File.ReadAllText(MainVariables.linksXml));

@@ -33,7 +33,7 @@ namespace DataScraper.Tests
             using (RegistryKey key = RegistryHelper.OpenAppKey())
                 Assert.Equal(option.Tag, key.GetValue(StringTable.GetString294()));
 
-            AppState.CacheFolder = "before the start";
+            AppState.CultureName = "before the start";
             Timer end = new Timer { Interval = 100 };
             end.Tick += delegate
             {
@@ -46,7 +46,7 @@ namespace DataScraper.Tests
             };
             end.Start();
             typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
-            Assert.Equal(option.Tag, AppState.CacheFolder);
+            Assert.Equal(option.Tag, AppState.CultureName);
         }
 
         [Fact]

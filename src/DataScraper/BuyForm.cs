@@ -348,7 +348,7 @@ namespace DataScraper
 
 		private void ContactLinkLabel_LinkClicked( object sender , LinkLabelLinkClickedEventArgs e )
 		{
-			Cipher.LaunchInBackground( AppState.b );
+			Cipher.LaunchInBackground( AppState.HelpUrl );
 		}
 
 		private void closeButton_Click( object sender , EventArgs e )
@@ -358,7 +358,7 @@ namespace DataScraper
 
 		private void BuyNow_Click( object sender , EventArgs e )
 		{
-			Cipher.LaunchInBackground( AppState.C );
+			Cipher.LaunchInBackground( AppState.PurchaseUrl );
 		}
 
 		/// <summary>

@@ -8,13 +8,13 @@ namespace DataScraper
     /// </summary>
     internal static class Images
     {
-        internal static Image d() { return null; }
-        internal static Image i() { return null; }
-        internal static Image E() { return null; }
-        internal static Image e() { return null; }
-        internal static Image h() { return null; }
-        internal static Image F() { return null; }
-        internal static Image f() { return null; }
-        internal static Image aaq() { return null; }
+        internal static Image LanguageOption1() { return null; }
+        internal static Image LanguageOption2() { return null; }
+        internal static Image LanguageOption3() { return null; }
+        internal static Image LanguageOption4() { return null; }
+        internal static Image LanguageOption5() { return null; }
+        internal static Image LanguageOption6() { return null; }
+        internal static Image WaitImage() { return null; }
+        internal static Image AutoScroll() { return null; }
     }
 }

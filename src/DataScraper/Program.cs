@@ -27,10 +27,10 @@ namespace DataScraper
             RegistryKey appKey = RegistryHelper.OpenAppKey();
             if (appKey != null)
             {
-                AppState.CacheFolder = appKey.GetValue(StringTable.GetString294(), AppState.CacheFolder).ToString();
+                AppState.CultureName = appKey.GetValue(StringTable.GetString294(), AppState.CultureName).ToString();
                 appKey.Close();
             }
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CultureName);
             Application.EnableVisualStyles();
             Start().Show();
             Application.Run();

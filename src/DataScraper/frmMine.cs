@@ -208,14 +208,14 @@ namespace DataScraper
             }
             catch
             {
-                string mainuri = AppState.H;
+                string mainuri = AppState.CurrentUrl;
                 Uri uri = new Uri(mainuri);
                 if (url.StartsWith(StringTable.GetString185()))
                 {
                     url = url.Substring(1);
                 }
                 // A value that is not an absolute URI is rebuilt from the scheme and host of
-                // AppState.H. One leading GetString185 is dropped first so the separator is not
+                // AppState.CurrentUrl. One leading GetString185 is dropped first so the separator is not
                 // doubled.
                 url = uri.Scheme + StringTable.GetString186() + uri.Host + StringTable.GetString185() + url;
             }
@@ -1232,8 +1232,8 @@ namespace DataScraper
                 }
                 finally
                 {
-                    // Clearing AppState.yv also ends the wait loop in btnMine_Click.
-                    AppState.yv = false;
+                    // Clearing AppState.IsBusy also ends the wait loop in btnMine_Click.
+                    AppState.IsBusy = false;
                 }
             }
         }
@@ -1455,13 +1455,13 @@ namespace DataScraper
                     saveoption objSaveOption = new saveoption();
                     objSaveOption.ShowDialog();
                     objSaveOption.Dispose();
-                    if (AppState.K != StringTable.GetString0())
+                    if (AppState.SaveFormat != StringTable.GetString0())
                     {
                         saveFileDialog.FileName = StringTable.GetString0();
-                        if (AppState.K == StringTable.GetString199())
-                            saveFileDialog.Filter = StringTable.GetString200() + AppState.K;
-                        else if (AppState.K == StringTable.GetString201())
-                            saveFileDialog.Filter = StringTable.GetString202() + AppState.K;
+                        if (AppState.SaveFormat == StringTable.GetString199())
+                            saveFileDialog.Filter = StringTable.GetString200() + AppState.SaveFormat;
+                        else if (AppState.SaveFormat == StringTable.GetString201())
+                            saveFileDialog.Filter = StringTable.GetString202() + AppState.SaveFormat;
                         saveFileDialog.ShowDialog();
                         OutputFileName = saveFileDialog.FileName;
                     }
@@ -1490,7 +1490,7 @@ namespace DataScraper
                     }
                     finally
                     {
-                        AppState.yv = false;
+                        AppState.IsBusy = false;
                         OutputFileName = StringTable.GetString0();
                     }
                 }
@@ -1820,12 +1820,12 @@ namespace DataScraper
                 {
                     PrepareMining();
                     StartPauseSchedule();
-                    AppState.yv = true;
+                    AppState.IsBusy = true;
                     mineUrlsThread = new Thread(MineDomainListData);
                     mineUrlsThread.Start();
-                    // This waits until AppState.yv is cleared, which OnMiningFinished or a save
+                    // This waits until AppState.IsBusy is cleared, which OnMiningFinished or a save
                     // does.
-                    while (AppState.yv)
+                    while (AppState.IsBusy)
                     {
                         Application.DoEvents();
                     }
@@ -2294,11 +2294,11 @@ namespace DataScraper
                 }
                 // Pressing Stop runs StopMining, which resets the buttons and sets flagMineNext.
                 metroButtonStopMining.PerformClick();
-                AppState.yv = false;
+                AppState.IsBusy = false;
             }
             catch
             {
-                AppState.yv = false;
+                AppState.IsBusy = false;
             }
         }
 

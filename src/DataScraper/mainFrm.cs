@@ -194,7 +194,7 @@ namespace DataScraper
                                 }
                             }
                             catch { }
-                            AppState.yv = false;
+                            AppState.IsBusy = false;
                             Application.ExitThread();
                         }
                         else
@@ -221,7 +221,7 @@ namespace DataScraper
                             }
                         }
                         catch { }
-                        AppState.yv = false;
+                        AppState.IsBusy = false;
                         Application.ExitThread();
                         // Environment.Exit ends the process even if other foreground threads are
                         // still running; the exit code is 1.
@@ -251,42 +251,42 @@ namespace DataScraper
         {
             try
             {
-                String locRegStr = AppState.CacheFolder;
+                String locRegStr = AppState.CultureName;
                 if (locRegStr == StringTable.GetString230())
                 {
-                    languageMenu.Image = Images.d();
+                    languageMenu.Image = Images.LanguageOption1();
                     browser.Navigate(StringTable.GetString236());
                 }
                 else if (locRegStr == StringTable.GetString231())
                 {
-                    languageMenu.Image = Images.i();
+                    languageMenu.Image = Images.LanguageOption5();
                     browser.Navigate(StringTable.GetString237());
                 }
                 else if (locRegStr == StringTable.GetString232())
                 {
-                    languageMenu.Image = Images.E();
+                    languageMenu.Image = Images.LanguageOption2();
                     browser.Navigate(StringTable.GetString238());
                 }
                 else if (locRegStr == StringTable.GetString233())
                 {
-                    languageMenu.Image = Images.e();
+                    languageMenu.Image = Images.LanguageOption3();
                     browser.Navigate(StringTable.GetString239());
                 }
                 else if (locRegStr == StringTable.GetString234())
                 {
-                    languageMenu.Image = Images.h();
+                    languageMenu.Image = Images.LanguageOption4();
                     browser.Navigate(StringTable.GetString240());
                 }
                 else if (locRegStr == StringTable.GetString235())
                 {
-                    languageMenu.Image = Images.F();
+                    languageMenu.Image = Images.LanguageOption6();
                     browser.Navigate(StringTable.GetString241());
                 }
 
                 // Set here and cleared below before the scheduled open, because
                 // openConfigToolStripButton_Click starts with isMultiplexed and would return at
                 // once while it is set.
-                AppState.yv = true;
+                AppState.IsBusy = true;
 
                 FoldersInitialization();
                 updateRegistrationMenu();
@@ -306,7 +306,7 @@ namespace DataScraper
                     {
                         Application.DoEvents();
                     }
-                    AppState.yv = false;
+                    AppState.IsBusy = false;
                     // Open starts disabled until New has made the scraper.
                     newScraperToolStripButton.PerformClick();
                     openConfigToolStripButton.PerformClick();
@@ -335,7 +335,7 @@ namespace DataScraper
             {
                 foreach (ToolStripMenuItem item in languageMenu.DropDownItems)
                 {
-                    item.Checked = item.Tag.ToString() == AppState.CacheFolder;
+                    item.Checked = item.Tag.ToString() == AppState.CultureName;
                 }
             }));
         }
@@ -360,7 +360,7 @@ namespace DataScraper
             {
                 try
                 {
-                    AppState.H = url;
+                    AppState.CurrentUrl = url;
                     browser.Navigate(url);
                     try
                     {
@@ -598,7 +598,7 @@ namespace DataScraper
 
         private void refresh()
         {
-            AppState.yv = false;
+            AppState.IsBusy = false;
             pnlBrowser.Enabled = true;
             lblLoadingBar.Visible = false;
             lblAlertLabel.Text = lstAlertBox.Items[62].ToString();
@@ -636,7 +636,7 @@ namespace DataScraper
 
         private void fullStart()
         {
-            AppState.yv = false;
+            AppState.IsBusy = false;
             pnlBrowser.Enabled = true;
             lblLoadingBar.Visible = false;
             lblAlertLabel.Text = lstAlertBox.Items[62].ToString();
@@ -678,13 +678,13 @@ namespace DataScraper
         }
 
         // Capture mode on the loaded page, whose URL joins the pages to mine. The commands switch
-        // to refresh's set; AppState.yv is kept, since loadConfiguration clicks Capture while it
+        // to refresh's set; AppState.IsBusy is kept, since loadConfiguration clicks Capture while it
         // still holds it.
         private void captureToolStripButton_Click(object sender, EventArgs e)
         {
-            bool busy = AppState.yv;
+            bool busy = AppState.IsBusy;
             refresh();
-            AppState.yv = busy;
+            AppState.IsBusy = busy;
             splitContainer.Panel2Collapsed = false;
             if (!MainVariables.MainUrls.Contains(cboMainUrl.Text)) MainVariables.MainUrls.Add(cboMainUrl.Text);
             attachCapture();
@@ -813,7 +813,7 @@ namespace DataScraper
                 }
                 else
                 {
-                    AppState.yv = false;
+                    AppState.IsBusy = false;
                     pnlBrowser.Enabled = true;
                 }
             }
@@ -826,11 +826,11 @@ namespace DataScraper
         // Return : multiplexing click is True, othrewise False
         private bool isMultiplexed()
         {
-            // Returns true while AppState.yv is set; otherwise it sets it and returns false. Every
-            // caller shown clears AppState.yv when it finishes. A path that did not would make
+            // Returns true while AppState.IsBusy is set; otherwise it sets it and returns false. Every
+            // caller shown clears AppState.IsBusy when it finishes. A path that did not would make
             // later clicks, saves and opens return at once.
-            if (AppState.yv == true) return true;
-            else AppState.yv = true;
+            if (AppState.IsBusy == true) return true;
+            else AppState.IsBusy = true;
             return false;
         }
 
@@ -841,7 +841,7 @@ namespace DataScraper
                 // The DOM reference is read on the UI thread that owns the browser.
                 lsv_capturedData.Invoke(new MethodInvoker(doc_setActiveElement));
 
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CultureName);
 
                 frmtoolbox f = new frmtoolbox(this);
                 lsv_capturedData.Invoke(new MethodInvoker(delegate()
@@ -850,9 +850,9 @@ namespace DataScraper
                         {
                             if (f.ShowDialog(this) != DialogResult.OK)
                             {
-                                AppState.yv = false;
+                                AppState.IsBusy = false;
                                 // The finally block of this method still runs when the thread is
-                                // aborted. It clears AppState.yv and re-enables the browser and
+                                // aborted. It clears AppState.IsBusy and re-enables the browser and
                                 // navigation.
                                 m_Thread.Abort();
                             }
@@ -956,7 +956,7 @@ namespace DataScraper
             }
             finally
             {
-                AppState.yv = false;
+                AppState.IsBusy = false;
                 lsv_capturedData.Invoke(new MethodInvoker(AlertTextDone));
             }
         }
@@ -1176,11 +1176,11 @@ namespace DataScraper
                 lsv_capturedData.Invoke(new MethodInvoker(lblAlertTextMining));
                 bind(pElement, MainVariables.CaptureType);
 
-                // A set AppState.yz ends the loop and is cleared here, so it stops only the
+                // A set AppState.StopRequested ends the loop and is cleared here, so it stops only the
                 // current run.
-                if (AppState.yz)
+                if (AppState.StopRequested)
                 {
-                    AppState.yz = false;
+                    AppState.StopRequested = false;
                     break;
                 }
             }
@@ -1904,7 +1904,7 @@ namespace DataScraper
 
         private void helpContentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cipher.LaunchInBackground(AppState.b);
+            Cipher.LaunchInBackground(AppState.HelpUrl);
         }
 
         private void registerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1926,7 +1926,7 @@ namespace DataScraper
 
         private void purchaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Cipher.LaunchInBackground(AppState.C);
+            Cipher.LaunchInBackground(AppState.PurchaseUrl);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2235,7 +2235,7 @@ namespace DataScraper
             {
                 // Runs after a cancelled dialog too, so a later save is not blocked by
                 // isMultiplexed.
-                AppState.yv = false;
+                AppState.IsBusy = false;
             }
         }
 
@@ -2258,7 +2258,7 @@ namespace DataScraper
                         MainVariables.ConfigXml = openFileDialog.FileName;
                         m_Thread = new Thread(new ThreadStart(loadConfiguration));
                         m_Thread.Start();
-                        // loadConfiguration clears AppState.yv when it ends.
+                        // loadConfiguration clears AppState.IsBusy when it ends.
                         loading = true;
                     }
                 }
@@ -2332,10 +2332,10 @@ namespace DataScraper
                     }
                     m_Thread = new Thread(new ThreadStart(loadConfiguration));
                     m_Thread.Start();
-                    // isMultiplexed set AppState.yv above and loadConfiguration clears it in its
+                    // isMultiplexed set AppState.IsBusy above and loadConfiguration clears it in its
                     // finally block, so this loop waits for loading to end while keeping the UI
                     // responsive.
-                    while (AppState.yv)
+                    while (AppState.IsBusy)
                     {
                         Application.DoEvents();
                     }
@@ -2347,7 +2347,7 @@ namespace DataScraper
             }
             finally
             {
-                if (!loading) AppState.yv = false;
+                if (!loading) AppState.IsBusy = false;
                 // Only scheduled runs continue into a mining pass and then close. That close takes
                 // the non-interactive branch of mainFrm_FormClosing.
                 if (MainVariables.ShedularArg != StringTable.GetString0())
@@ -2561,7 +2561,7 @@ namespace DataScraper
             {
                 lblAlertLabel.Invoke(new MethodInvoker(delegate() { lblStatusText.Text = StringTable.GetString242(); }));
                 lblAlertLabel.Invoke(new MethodInvoker(AfterScrappingMiningThread));
-                AppState.yv = false;
+                AppState.IsBusy = false;
             }
         }
 
@@ -2718,11 +2718,11 @@ namespace DataScraper
                     saveoption option = new saveoption();
                     option.ShowDialog();
                     option.Dispose();
-                    if (AppState.K != StringTable.GetString0())
+                    if (AppState.SaveFormat != StringTable.GetString0())
                     {
                         dialog.FileName = StringTable.GetString0();
-                        if (AppState.K == StringTable.GetString199()) dialog.Filter = StringTable.GetString200() + AppState.K;
-                        else if (AppState.K == StringTable.GetString201()) dialog.Filter = StringTable.GetString202() + AppState.K;
+                        if (AppState.SaveFormat == StringTable.GetString199()) dialog.Filter = StringTable.GetString200() + AppState.SaveFormat;
+                        else if (AppState.SaveFormat == StringTable.GetString201()) dialog.Filter = StringTable.GetString202() + AppState.SaveFormat;
                         dialog.ShowDialog();
                         saveFileName = dialog.FileName;
                     }
@@ -2748,7 +2748,7 @@ namespace DataScraper
                     }
                     finally
                     {
-                        AppState.yv = false;
+                        AppState.IsBusy = false;
                         saveFileName = StringTable.GetString0();
                     }
                 }
@@ -2913,23 +2913,23 @@ namespace DataScraper
             // The menu Tag is stored and written to the registry only when the key opens. The
             // culture changes for the current thread only, and the restart prompt that follows
             // applies it.
-            AppState.CacheFolder = selectedToolStripMenuItem.Tag.ToString();
+            AppState.CultureName = selectedToolStripMenuItem.Tag.ToString();
             RegistryKey regkey = RegistryHelper.OpenAppKey();
             if (regkey != null)
             {
-                regkey.SetValue(StringTable.GetString294(), AppState.CacheFolder);
+                regkey.SetValue(StringTable.GetString294(), AppState.CultureName);
                 regkey.Close();
             }
 
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CacheFolder);
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CultureName);
 
-            String locStr = AppState.CacheFolder;
-            if (locStr == StringTable.GetString230()) { languageMenu.Image = Images.d(); }
-            else if (locStr == StringTable.GetString231()) { languageMenu.Image = Images.i(); }
-            else if (locStr == StringTable.GetString232()) { languageMenu.Image = Images.E(); }
-            else if (locStr == StringTable.GetString233()) { languageMenu.Image = Images.e(); }
-            else if (locStr == StringTable.GetString234()) { languageMenu.Image = Images.h(); }
-            else if (locStr == StringTable.GetString235()) { languageMenu.Image = Images.F(); }
+            String locStr = AppState.CultureName;
+            if (locStr == StringTable.GetString230()) { languageMenu.Image = Images.LanguageOption1(); }
+            else if (locStr == StringTable.GetString231()) { languageMenu.Image = Images.LanguageOption5(); }
+            else if (locStr == StringTable.GetString232()) { languageMenu.Image = Images.LanguageOption2(); }
+            else if (locStr == StringTable.GetString233()) { languageMenu.Image = Images.LanguageOption3(); }
+            else if (locStr == StringTable.GetString234()) { languageMenu.Image = Images.LanguageOption4(); }
+            else if (locStr == StringTable.GetString235()) { languageMenu.Image = Images.LanguageOption6(); }
 
             WindowTitlePatcher.PatchMsgBox(new string[] { lstAlertBox.Items[11].ToString(), lstAlertBox.Items[12].ToString() });
             if (MessageBox.Show(lstAlertBox.Items[2].ToString(),
@@ -3461,7 +3461,7 @@ namespace DataScraper
             // 
             // autoScrollToolStripMenuItem
             // 
-            this.autoScrollToolStripMenuItem.Image = Images.aaq();
+            this.autoScrollToolStripMenuItem.Image = Images.AutoScroll();
             resources.ApplyResources(this.autoScrollToolStripMenuItem, StringTable.GetString410());
             this.autoScrollToolStripMenuItem.Name = StringTable.GetString410();
             this.autoScrollToolStripMenuItem.Click += new EventHandler(this.autoScrollToolStripMenuItem_Click);
@@ -3536,14 +3536,14 @@ namespace DataScraper
                 this.languageOption5,
                 this.languageOption6});
             resources.ApplyResources(this.languageMenu, StringTable.GetString420());
-            this.languageMenu.Image = Images.d();
+            this.languageMenu.Image = Images.LanguageOption1();
             this.languageMenu.Name = StringTable.GetString420();
             // 
             // languageOption1
             // 
             this.languageOption1.CheckOnClick = true;
             resources.ApplyResources(this.languageOption1, StringTable.GetString421());
-            this.languageOption1.Image = Images.d();
+            this.languageOption1.Image = Images.LanguageOption1();
             this.languageOption1.Name = StringTable.GetString421();
             this.languageOption1.Tag = StringTable.GetString230();
             this.languageOption1.Click += new EventHandler(this.languageOption1_Click);
@@ -3552,7 +3552,7 @@ namespace DataScraper
             // 
             this.languageOption2.CheckOnClick = true;
             resources.ApplyResources(this.languageOption2, StringTable.GetString422());
-            this.languageOption2.Image = Images.E();
+            this.languageOption2.Image = Images.LanguageOption2();
             this.languageOption2.Name = StringTable.GetString422();
             this.languageOption2.Tag = StringTable.GetString232();
             this.languageOption2.Click += new EventHandler(this.languageOption2_Click);
@@ -3561,7 +3561,7 @@ namespace DataScraper
             // 
             this.languageOption3.CheckOnClick = true;
             resources.ApplyResources(this.languageOption3, StringTable.GetString423());
-            this.languageOption3.Image = Images.e();
+            this.languageOption3.Image = Images.LanguageOption3();
             this.languageOption3.Name = StringTable.GetString423();
             this.languageOption3.Tag = StringTable.GetString233();
             this.languageOption3.Click += new EventHandler(this.languageOption3_Click);
@@ -3570,7 +3570,7 @@ namespace DataScraper
             // 
             this.languageOption4.CheckOnClick = true;
             resources.ApplyResources(this.languageOption4, StringTable.GetString424());
-            this.languageOption4.Image = Images.h();
+            this.languageOption4.Image = Images.LanguageOption4();
             this.languageOption4.Name = StringTable.GetString424();
             this.languageOption4.Tag = StringTable.GetString234();
             this.languageOption4.Click += new EventHandler(this.languageOption4_Click);
@@ -3579,7 +3579,7 @@ namespace DataScraper
             // 
             this.languageOption5.CheckOnClick = true;
             resources.ApplyResources(this.languageOption5, StringTable.GetString425());
-            this.languageOption5.Image = Images.i();
+            this.languageOption5.Image = Images.LanguageOption5();
             this.languageOption5.Name = StringTable.GetString425();
             this.languageOption5.Tag = StringTable.GetString231();
             this.languageOption5.Click += new EventHandler(this.languageOption5_Click);
@@ -3590,7 +3590,7 @@ namespace DataScraper
             this.languageOption6.CheckOnClick = true;
             this.languageOption6.CheckState = CheckState.Checked;
             resources.ApplyResources(this.languageOption6, StringTable.GetString426());
-            this.languageOption6.Image = Images.F();
+            this.languageOption6.Image = Images.LanguageOption6();
             this.languageOption6.Name = StringTable.GetString426();
             this.languageOption6.Tag = StringTable.GetString235();
             this.languageOption6.Click += new EventHandler(this.languageOption6_Click);
@@ -3892,7 +3892,7 @@ namespace DataScraper
             // 
             this.lblWaitImage.BackColor = Color.White;
             this.lblWaitImage.BorderStyle = BorderStyle.FixedSingle;
-            this.lblWaitImage.Image = Images.f();
+            this.lblWaitImage.Image = Images.WaitImage();
             resources.ApplyResources(this.lblWaitImage, StringTable.GetString69());
             this.lblWaitImage.Name = StringTable.GetString69();
             // 

@@ -5,7 +5,7 @@ using Strings;
 namespace DataScraper
 {
     /// <summary>
-    /// Export format choice. On closing it sets AppState.K to GetString199 or GetString201, the
+    /// Export format choice. On closing it sets AppState.SaveFormat to GetString199 or GetString201, the
     /// two values the export callers test, or to GetString0 when closed without OK, which the
     /// callers take as "do not save".
     /// </summary>
@@ -18,9 +18,9 @@ namespace DataScraper
 
         private void saveoption_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (DialogResult != DialogResult.OK) AppState.K = StringTable.GetString0();
-            else if (firstFormat.Checked) AppState.K = StringTable.GetString199();
-            else AppState.K = StringTable.GetString201();
+            if (DialogResult != DialogResult.OK) AppState.SaveFormat = StringTable.GetString0();
+            else if (firstFormat.Checked) AppState.SaveFormat = StringTable.GetString199();
+            else AppState.SaveFormat = StringTable.GetString201();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Licensing
         internal static int MaxRetries = 25;
         internal static string DataFilePath = StringTable.GetString0();
         internal static double TimeoutSeconds = 30;
-        internal static string CacheFolder = StringTable.GetString230();
+        internal static string CultureName = StringTable.GetString230();
         internal static string DefaultUserAgent = StringTable.GetString0();
         internal static string ProxyHost = StringTable.GetString0();
         internal static string VersionParam = StringTable.GetString0();
@@ -51,14 +51,14 @@ namespace Licensing
         internal static bool IsConnected = false;
         internal static string TempFolder = StringTable.GetString525();
         internal static string LogFilePath = StringTable.GetString526();
-        // Members the code reads under short names.
-        internal static bool yv, ym, yp, yl, yz, professional, DeepHtmlEditor;
+        // Members the rest of the program reads.
+        internal static bool IsBusy, ym, yp, yl, StopRequested, professional, DeepHtmlEditor;
         internal static DateTime yg, ye;
         internal static int yc, yi;
         internal static string j = StringTable.GetString0(), J = StringTable.GetString0(), I = StringTable.GetString0(), i = StringTable.GetString0(), h = StringTable.GetString0(), G = StringTable.GetString0();
-        internal static string H = StringTable.GetString0(), K = StringTable.GetString0();
+        internal static string CurrentUrl = StringTable.GetString0(), SaveFormat = StringTable.GetString0();
         internal static string f = StringTable.GetString599(), e = StringTable.GetString600(), ya = StringTable.GetString601(), F = StringTable.GetString602(), A = StringTable.GetString603(), a = StringTable.GetString604();
-        internal static string M = StringTable.GetString605(), l = StringTable.GetString606(), b = StringTable.GetString607(), C = StringTable.GetString608(), D = StringTable.GetString609();
+        internal static string M = StringTable.GetString605(), l = StringTable.GetString606(), HelpUrl = StringTable.GetString607(), PurchaseUrl = StringTable.GetString608(), D = StringTable.GetString609();
     };
     class Cipher
     {

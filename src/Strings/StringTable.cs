@@ -31,7 +31,7 @@ namespace Strings
     ///   class as 193 + 191, which must equal 247; upper-casing must leave them unchanged).
     /// - 203, 204: ".s203", ".s204" (file extensions compared with FileInfo.Extension by the export
     ///   and frmMine's save).
-    /// - 199, 201: ".s203", ".s204" (the format that saveoption puts in AppState.K, which ends the
+    /// - 199, 201: ".s203", ".s204" (the format that saveoption puts in AppState.SaveFormat, which ends the
     ///   save dialog's filter and so gives the file the extension that picks the writer).
     /// </summary>
     public static class StringTable
