@@ -30,9 +30,9 @@ namespace DataScraper
             InitializeComponent();
 
             // set dynamic visible values
-            this.ProductLabel.Text = AssemblyProduct.ToString();
+            this.ProductLabel.Text = AssemblyProduct;
             this.lblCopyrights.Text = AssemblyCopyright + StringTable.GetString499() + AssemblyVersion.Remove(AssemblyVersion.Length - 5, 5);
-            lblVer.Text = StringTable.GetString500() + AssemblyVersion.ToString();
+            lblVer.Text = StringTable.GetString500() + AssemblyVersion;
         }
         #region Assembly Attribute Accessors
 

@@ -65,8 +65,8 @@ namespace DataScraper
 
         private void txt_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 45 is Insert, and blocking it stops Shift+Insert pasting.
-            if (e.KeyValue == 45)
+            // Blocking Insert stops Shift+Insert pasting.
+            if (e.KeyCode == Keys.Insert)
             {
                 e.Handled = true;
             }
@@ -74,12 +74,12 @@ namespace DataScraper
 
         private void txt_MouseDown(object sender, MouseEventArgs e)
         {
-            var tis = (TextBox)sender;
+            var textBox = (TextBox)sender;
             // Read-only during a right click disables Paste in the context menu. MouseUp clears it
             // again.
             if (e.Button == MouseButtons.Right)
             {
-                tis.ReadOnly = true;
+                textBox.ReadOnly = true;
             }
         }
 
@@ -97,8 +97,8 @@ namespace DataScraper
 
         private void txt_MouseUp(object sender, MouseEventArgs e)
         {
-            var tis = (TextBox)sender;
-            tis.ReadOnly = false;
+            var textBox = (TextBox)sender;
+            textBox.ReadOnly = false;
         }
 
         private void btnReadExternelFile_Click(object sender, EventArgs e)

@@ -58,7 +58,7 @@ namespace DataScraper
         XmlDocument settingDoc = new XmlDocument();
         bool pauseScheduleEnabled = false;
         string OutputFileName = null;
-        bool flagMineNext = false;
+        bool stopRequested = false;
         bool isScrapingPaused = false;
         string DestImageStoragePath = StringTable.GetString0();
         string ImageFileName = StringTable.GetString0();
@@ -118,7 +118,7 @@ namespace DataScraper
             for (int rowIndex = 0; rowIndex < mainFrm.lstListview.Items.Count; rowIndex++)
             {
                 PausePlayCheck();
-                if (flagMineNext)
+                if (stopRequested)
                 {
                     metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[49].ToString();
                     break;
@@ -126,7 +126,7 @@ namespace DataScraper
                 for (int columnNumber = 0; columnNumber < mainFrm.lstListview.Items[rowIndex].SubItems.Count; columnNumber++)
                 {
                     PausePlayCheck();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[49].ToString();
                         break;
@@ -208,8 +208,7 @@ namespace DataScraper
             }
             catch
             {
-                string mainuri = AppState.CurrentUrl;
-                Uri uri = new Uri(mainuri);
+                Uri uri = new Uri(AppState.CurrentUrl);
                 if (url.StartsWith(StringTable.GetString185()))
                 {
                     url = url.Substring(1);
@@ -229,7 +228,7 @@ namespace DataScraper
                 try
                 {
                     Application.DoEvents();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         break;
                     }
@@ -249,7 +248,7 @@ namespace DataScraper
                     {
                         Application.DoEvents();
                         PausePlayCheck();
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
@@ -267,7 +266,7 @@ namespace DataScraper
                         {
                             MineSingleDomain();
                             PausePlayCheck();
-                            if (flagMineNext)
+                            if (stopRequested)
                             {
                                 break;
                             }
@@ -301,7 +300,7 @@ namespace DataScraper
                         {
                             Application.DoEvents();
                             metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[51].ToString() + url + parentForm.lstAlertBox.Items[52].ToString() + countdownSeconds.ToString() + StringTable.GetString629();
-                            if (flagMineNext)
+                            if (stopRequested)
                             {
                                 break;
                             }
@@ -355,7 +354,7 @@ namespace DataScraper
                             pageHeight = metroGridMhtml.Document.Body.OffsetRectangle.Height;
                             scrollStep = pageHeight / steps;
                         }
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
@@ -494,14 +493,14 @@ namespace DataScraper
                             SaveDataGridUpdate();
                             scrapedSinceSaveCount = 0;
                         }
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
                         Application.DoEvents();
                         dataGridView.Invoke(new MethodInvoker(OnLoadActions));
                         PausePlayCheck();
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
@@ -522,8 +521,7 @@ namespace DataScraper
                             // the 1-based index into these lists.
                             if (MainVariables.CaptureType == StringTable.GetString95())
                             {
-                                List<string> newFollowLinks = new List<string>();
-                                MainVariables.FollowLinks.Add(newFollowLinks);
+                                MainVariables.FollowLinks.Add(new List<string>());
                             }
                             if (!MainVariables.FollowFlag)
                             {
@@ -535,7 +533,7 @@ namespace DataScraper
                                 }
                                 MineSingleDomain();
                                 PausePlayCheck();
-                                if (flagMineNext)
+                                if (stopRequested)
                                 {
                                     break;
                                 }
@@ -547,14 +545,14 @@ namespace DataScraper
                         foreach (List<string> objCurrentLink in MainVariables.FollowLinks)
                         {
                             Application.DoEvents();
-                            if (flagMineNext)
+                            if (stopRequested)
                             {
                                 break;
                             }
                             foreach (string singleFollowLink in objCurrentLink)
                             {
                                 Application.DoEvents();
-                                if (flagMineNext)
+                                if (stopRequested)
                                 {
                                     break;
                                 }
@@ -573,7 +571,7 @@ namespace DataScraper
                                 {
                                     Application.DoEvents();
                                     PausePlayCheck();
-                                    if (flagMineNext)
+                                    if (stopRequested)
                                     {
                                         break;
                                     }
@@ -591,7 +589,7 @@ namespace DataScraper
                                     {
                                         MineSingleDomain();
                                         PausePlayCheck();
-                                        if (flagMineNext)
+                                        if (stopRequested)
                                         {
                                             break;
                                         }
@@ -659,14 +657,14 @@ namespace DataScraper
             else return StringTable.GetString0();
         }
 
-        public static string RemoveClass(string Local)
+        public static string RemoveClass(string xpathStep)
         {
-            int position = Local.IndexOf(StringTable.GetString191());
+            int position = xpathStep.IndexOf(StringTable.GetString191());
             if (position > 0)
             {
                 // position + 1 keeps the closing delimiter, so the result matches childPath as
                 // built from tag, delimiter, index and delimiter.
-                return Local.Substring(0, position + 1).ToUpper();
+                return xpathStep.Substring(0, position + 1).ToUpper();
             }
             else return StringTable.GetString0();
         }
@@ -699,7 +697,7 @@ namespace DataScraper
                 while (depth <= MainVariables.ArrayofGlobalXpath.Length - 1)
                 {
                     Application.DoEvents();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         break;
                     }
@@ -729,7 +727,7 @@ namespace DataScraper
                     foreach (IHTMLElement parent in currentNodes)
                     {
                         Application.DoEvents();
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
@@ -737,7 +735,7 @@ namespace DataScraper
                         foreach (IHTMLElement child in children)
                         {
                             Application.DoEvents();
-                            if (flagMineNext)
+                            if (stopRequested)
                             {
                                 break;
                             }
@@ -754,7 +752,7 @@ namespace DataScraper
                             foreach (IHTMLElement sibling in siblings)
                             {
                                 Application.DoEvents();
-                                if (flagMineNext)
+                                if (stopRequested)
                                 {
                                     break;
                                 }
@@ -814,7 +812,7 @@ namespace DataScraper
                                         foreach (IHTMLElement grandChild in grandChildren)
                                         {
                                             Application.DoEvents();
-                                            if (flagMineNext)
+                                            if (stopRequested)
                                             {
                                                 break;
                                             }
@@ -898,14 +896,14 @@ namespace DataScraper
                         matchedNodes.Clear();
                         allMatchedNodes.Clear();
                         Application.DoEvents();
-                        if (flagMineNext)
+                        if (stopRequested)
                         {
                             break;
                         }
                     }
                     currentNodes.Clear();
                     Application.DoEvents();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         break;
                     }
@@ -921,43 +919,43 @@ namespace DataScraper
                 {
                     MainVariables.IndexNumber = savedDataGridRowNumber;
                 }
-                foreach (IHTMLElement views in currentNodes)
+                foreach (IHTMLElement node in currentNodes)
                 {
                     PausePlayCheck();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         break;
                     }
                     Application.DoEvents();
-                    ScrapeData(views);
+                    ScrapeData(node);
                 }
             }
             catch
             {
-                // Any failure while walking the page sets flagMineNext, which makes every
+                // Any failure while walking the page sets stopRequested, which makes every
                 // enclosing loop stop the run.
-                flagMineNext = true;
+                stopRequested = true;
             }
         }
 
-        private void ScrapeData(IHTMLElement doc)
+        private void ScrapeData(IHTMLElement element)
         {
             try
             {
                 PausePeriodCheck();
                 if (MainVariables.CaptureType == StringTable.GetString88())
                 {
-                    MainVariables.ScrapData = doc.innerText;
+                    MainVariables.ScrapData = element.innerText;
                 }
                 else if (MainVariables.CaptureType == StringTable.GetString89())
                 {
-                    MainVariables.ScrapData = doc.outerHTML;
+                    MainVariables.ScrapData = element.outerHTML;
                 }
                 else if (MainVariables.CaptureType == StringTable.GetString99())
                 {
                     // Clicking may start navigation or script; the 2 s sleep gives it time before
                     // the next element.
-                    doc.click();
+                    element.click();
                     Thread.Sleep(2000);
                     Application.DoEvents();
                 }
@@ -965,7 +963,7 @@ namespace DataScraper
                 {
                     // Group 1 of the GetString90 pattern is taken as the image address. No match
                     // gives an empty string.
-                    string imageUrl = Regex.Match(doc.outerHTML, StringTable.GetString90(), RegexOptions.IgnoreCase).Groups[1].Value;
+                    string imageUrl = Regex.Match(element.outerHTML, StringTable.GetString90(), RegexOptions.IgnoreCase).Groups[1].Value;
                     if (DestImageStoragePath == StringTable.GetString0())
                     {
                         FolderBrowserDialog folderDialog = new FolderBrowserDialog();
@@ -989,8 +987,7 @@ namespace DataScraper
                         if (imageUrl.Contains(StringTable.GetString194()))
                         {
                             // Only the part before the first semicolon is kept as the address.
-                            string[] tempImageStringArray = imageUrl.Split(';');
-                            imageUrl = tempImageStringArray[0];
+                            imageUrl = imageUrl.Split(';')[0];
                         }
                         ImageFileName = Path.GetFileName(imageUrl);
                         MainVariables.MatchString = imageUrl;
@@ -1002,7 +999,7 @@ namespace DataScraper
                         {
                             Application.DoEvents();
                             PausePlayCheck();
-                            if (flagMineNext)
+                            if (stopRequested)
                             {
                                 break;
                             }
@@ -1020,13 +1017,13 @@ namespace DataScraper
                         // If group 1 is empty, the first match of the URL pattern is used instead.
                         // The value is HTML-decoded before it is resolved against the current
                         // page.
-                        MainVariables.MatchString = Regex.Match(doc.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
+                        MainVariables.MatchString = Regex.Match(element.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
                         if (MainVariables.MatchString == StringTable.GetString0() || MainVariables.MatchString == null)
                         {
-                            MatchCollection matchString = Regex.Matches(doc.outerHTML, StringTable.GetString93());
-                            foreach (Match matched in matchString)
+                            MatchCollection matches = Regex.Matches(element.outerHTML, StringTable.GetString93());
+                            foreach (Match matched in matches)
                             {
-                                MainVariables.MatchString += matched.Value.ToString();
+                                MainVariables.MatchString += matched.Value;
                                 break;
                             }
                         }
@@ -1041,13 +1038,13 @@ namespace DataScraper
                 {
                     try
                     {
-                        MainVariables.MatchString = Regex.Match(doc.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
+                        MainVariables.MatchString = Regex.Match(element.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
                         if (MainVariables.MatchString == StringTable.GetString0() || MainVariables.MatchString == null)
                         {
-                            MatchCollection matchString = Regex.Matches(doc.outerHTML, StringTable.GetString93());
-                            foreach (Match matched in matchString)
+                            MatchCollection matches = Regex.Matches(element.outerHTML, StringTable.GetString93());
+                            foreach (Match matched in matches)
                             {
-                                MainVariables.MatchString += matched.Value.ToString();
+                                MainVariables.MatchString += matched.Value;
                                 break;
                             }
                         }
@@ -1065,13 +1062,13 @@ namespace DataScraper
                 {
                     try
                     {
-                        MainVariables.MatchString = Regex.Match(doc.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
+                        MainVariables.MatchString = Regex.Match(element.outerHTML, StringTable.GetString92(), RegexOptions.IgnoreCase).Groups[1].Value;
                         if (MainVariables.MatchString == StringTable.GetString0() || MainVariables.MatchString == null)
                         {
-                            MatchCollection matchString = Regex.Matches(doc.outerHTML, StringTable.GetString93());
-                            foreach (Match matched in matchString)
+                            MatchCollection matches = Regex.Matches(element.outerHTML, StringTable.GetString93());
+                            foreach (Match matched in matches)
                             {
-                                MainVariables.MatchString += matched.Value.ToString();
+                                MainVariables.MatchString += matched.Value;
                                 break;
                             }
                         }
@@ -1108,11 +1105,11 @@ namespace DataScraper
                         // All matches are joined, each followed by GetString100. If none match,
                         // the value becomes the GetString195 placeholder so the cell is not left
                         // blank.
-                        MatchCollection matchString = Regex.Matches(MainVariables.ScrapData, StringTable.GetString101());
+                        MatchCollection matches = Regex.Matches(MainVariables.ScrapData, StringTable.GetString101());
                         MainVariables.ScrapData = StringTable.GetString0();
-                        foreach (Match matched in matchString)
+                        foreach (Match matched in matches)
                         {
-                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value.ToString() + StringTable.GetString100();
+                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value + StringTable.GetString100();
                         }
                         if (MainVariables.ScrapData.Trim() == StringTable.GetString0())
                         {
@@ -1135,11 +1132,11 @@ namespace DataScraper
                 {
                     if (MainVariables.ScrapData != null && MainVariables.ScrapData != StringTable.GetString0())
                     {
-                        MatchCollection matchString = Regex.Matches(MainVariables.ScrapData, StringTable.GetString93());
+                        MatchCollection matches = Regex.Matches(MainVariables.ScrapData, StringTable.GetString93());
                         MainVariables.ScrapData = StringTable.GetString0();
-                        foreach (Match matched in matchString)
+                        foreach (Match matched in matches)
                         {
-                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value.ToString() + StringTable.GetString100();
+                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value + StringTable.GetString100();
                         }
                         if (MainVariables.ScrapData.Trim() == StringTable.GetString0())
                         {
@@ -1164,11 +1161,11 @@ namespace DataScraper
                     {
                         // Unlike the number and URL filters, no placeholder is set here. An empty
                         // result is replaced later in PostScrapedValue.
-                        MatchCollection matchString = Regex.Matches(MainVariables.ScrapData, StringTable.GetString102());
+                        MatchCollection matches = Regex.Matches(MainVariables.ScrapData, StringTable.GetString102());
                         MainVariables.ScrapData = StringTable.GetString0();
-                        foreach (Match matched in matchString)
+                        foreach (Match matched in matches)
                         {
-                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value.ToString() + StringTable.GetString100();
+                            MainVariables.ScrapData = MainVariables.ScrapData + matched.Value + StringTable.GetString100();
                         }
                     }
                 }
@@ -1252,8 +1249,7 @@ namespace DataScraper
         public string ToAbsoluteUrl(string relativeUrl, string mainuri)
         {
             Uri uri = new Uri(mainuri);
-            Uri absolute = new Uri(uri, relativeUrl);
-            return absolute.ToString();
+            return new Uri(uri, relativeUrl).ToString();
         }
 
         private void PostStatus()
@@ -2204,7 +2200,7 @@ namespace DataScraper
                 isScrapingPaused = false;
                 // Clearing the stop and pause flags lets a new run proceed; they stay set after
                 // the last stop.
-                flagMineNext = false;
+                stopRequested = false;
             }
             catch
             {
@@ -2219,8 +2215,8 @@ namespace DataScraper
                 metroButtonPauseMining.Enabled = false;
                 metroButtonStopMining.Enabled = false;
                 isScrapingPaused = false;
-                // Setting flagMineNext here makes every running loop break out at its next check.
-                flagMineNext = true;
+                // Setting stopRequested here makes every running loop break out at its next check.
+                stopRequested = true;
                 metroToggleColumnAllScrape.Enabled = true;
                 metroNumericUpDownMaxRow.Enabled = true;
                 metroToolStripSaveAs.Enabled = true;
@@ -2283,7 +2279,7 @@ namespace DataScraper
                 }
                 // A stopped run skips the final save; a run that finishes normally saves once
                 // more.
-                if (flagMineNext)
+                if (stopRequested)
                 {
                     metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[49].ToString();
                 }
@@ -2292,7 +2288,7 @@ namespace DataScraper
                     SaveDataGridUpdate();
                     metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[57].ToString();
                 }
-                // Pressing Stop runs StopMining, which resets the buttons and sets flagMineNext.
+                // Pressing Stop runs StopMining, which resets the buttons and sets stopRequested.
                 metroButtonStopMining.PerformClick();
                 AppState.IsBusy = false;
             }
@@ -2421,7 +2417,7 @@ namespace DataScraper
                     metroButtonPauseMining.Enabled = false;
                     metroLabelDataGridViewData.Text = parentForm.lstAlertBox.Items[60].ToString() + pauseSecondsLeft.ToString();
                     Application.DoEvents();
-                    if (flagMineNext)
+                    if (stopRequested)
                     {
                         break;
                     }

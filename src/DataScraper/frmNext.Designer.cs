@@ -45,15 +45,15 @@ namespace DataScraper
         #region <--- Code for text box _keydown blocking - Do Not Touch --->
         private void txtPages_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 45) e.Handled = true;
+            if (e.KeyCode == Keys.Insert) e.Handled = true;
         }
         #endregion <code for text box _keydown blocking - do not touch--->
 
         #region <--- Code for text box _mouseDown blocking - do not touch --->
         private void txtPages_MouseDown(object sender, MouseEventArgs e)
         {
-            TextBox temp = (TextBox)sender;
-            if (e.Button == MouseButtons.Right) temp.ReadOnly = true; //Prevents paste function on rightclick
+            TextBox textBox = (TextBox)sender;
+            if (e.Button == MouseButtons.Right) textBox.ReadOnly = true; //Prevents paste function on rightclick
         }
         #endregion <code for text box _mouseDown blocking - do not touch--->
 
@@ -61,9 +61,9 @@ namespace DataScraper
         private void txtPages_KeyPress(
             Object sender, KeyPressEventArgs e)
         {
-            int temp = Convert.ToInt32(e.KeyChar);
+            int key = Convert.ToInt32(e.KeyChar);
             // Allows digits and control keys, but blocks ctrl+v.
-            if (!(Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar)) || temp == 22)
+            if (!(Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar)) || key == 22)
                 e.Handled = true;
         }
         #endregion <--- Method txtpages_keypress --> allows numeric values only
@@ -71,8 +71,8 @@ namespace DataScraper
         #region <--- Code for text box _mouseUp  --->
         private void txtPages_MouseUp(object sender, MouseEventArgs e)
         {
-            TextBox temp = (TextBox)sender;
-            temp.ReadOnly = false;
+            TextBox textBox = (TextBox)sender;
+            textBox.ReadOnly = false;
         }
         #endregion <--- Code for text box _mouseUp  --->
 
@@ -85,11 +85,9 @@ namespace DataScraper
             }
             else
             {
-                int pagesnumeric;
                 try
                 {
-                    pagesnumeric = Convert.ToInt16(txtPages.Text);
-                    MainVariables.ScrapPages = pagesnumeric.ToString();
+                    MainVariables.ScrapPages = Convert.ToInt16(txtPages.Text).ToString();
                 }
                 catch
                 {

@@ -145,9 +145,9 @@ namespace DataScraper
             this.txtProxyPWD.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.txtProxyPWD, StringTable.GetString152());
             this.txtProxyPWD.Name = StringTable.GetString152();
-            this.txtProxyPWD.KeyDown += new System.Windows.Forms.KeyEventHandler(MainClass_KeyDown);
-            this.txtProxyPWD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MainClass_KeyPress);
-            this.txtProxyPWD.MouseDown += new System.Windows.Forms.MouseEventHandler(MainClass_MouseDown);
+            this.txtProxyPWD.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox_KeyDown);
+            this.txtProxyPWD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBox_KeyPress);
+            this.txtProxyPWD.MouseDown += new System.Windows.Forms.MouseEventHandler(textBox_MouseDown);
             this.txtProxyPWD.MouseUp += new System.Windows.Forms.MouseEventHandler(textBox_MouseUp);
             // 
             // txtProxyUSR
@@ -155,9 +155,9 @@ namespace DataScraper
             this.txtProxyUSR.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.txtProxyUSR, StringTable.GetString153());
             this.txtProxyUSR.Name = StringTable.GetString153();
-            this.txtProxyUSR.KeyDown += new System.Windows.Forms.KeyEventHandler(MainClass_KeyDown);
-            this.txtProxyUSR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MainClass_KeyPress);
-            this.txtProxyUSR.MouseDown += new System.Windows.Forms.MouseEventHandler(MainClass_MouseDown);
+            this.txtProxyUSR.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox_KeyDown);
+            this.txtProxyUSR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBox_KeyPress);
+            this.txtProxyUSR.MouseDown += new System.Windows.Forms.MouseEventHandler(textBox_MouseDown);
             this.txtProxyUSR.MouseUp += new System.Windows.Forms.MouseEventHandler(textBox_MouseUp);
             // 
             // groupBox3
@@ -209,9 +209,9 @@ namespace DataScraper
             this.txtITAD.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.txtITAD, StringTable.GetString159());
             this.txtITAD.Name = StringTable.GetString159();
-            this.txtITAD.KeyDown += new System.Windows.Forms.KeyEventHandler(MainClass_KeyDown);
-            this.txtITAD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MainClass_KeyPress);
-            this.txtITAD.MouseDown += new System.Windows.Forms.MouseEventHandler(MainClass_MouseDown);
+            this.txtITAD.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox_KeyDown);
+            this.txtITAD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBox_KeyPress);
+            this.txtITAD.MouseDown += new System.Windows.Forms.MouseEventHandler(textBox_MouseDown);
             this.txtITAD.MouseUp += new System.Windows.Forms.MouseEventHandler(textBox_MouseUp);
             // 
             // button2
@@ -287,7 +287,7 @@ namespace DataScraper
             this.chkbox_autosave.BackColor = System.Drawing.Color.White;
             this.chkbox_autosave.Name = StringTable.GetString167();
             this.chkbox_autosave.UseVisualStyleBackColor = false;
-            this.chkbox_autosave.Click += new System.EventHandler(this.chkbox_autosave_CheckedChanged);
+            this.chkbox_autosave.Click += new System.EventHandler(this.chkbox_autosave_Click);
             // 
             // button1
             // 
@@ -323,9 +323,9 @@ namespace DataScraper
             this.txtAutoSaveFolderName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.txtAutoSaveFolderName, StringTable.GetString170());
             this.txtAutoSaveFolderName.Name = StringTable.GetString170();
-            this.txtAutoSaveFolderName.KeyDown += new System.Windows.Forms.KeyEventHandler(MainClass_KeyDown);
-            this.txtAutoSaveFolderName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MainClass_KeyPress);
-            this.txtAutoSaveFolderName.MouseDown += new System.Windows.Forms.MouseEventHandler(MainClass_MouseDown);
+            this.txtAutoSaveFolderName.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox_KeyDown);
+            this.txtAutoSaveFolderName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBox_KeyPress);
+            this.txtAutoSaveFolderName.MouseDown += new System.Windows.Forms.MouseEventHandler(textBox_MouseDown);
             this.txtAutoSaveFolderName.MouseUp += new System.Windows.Forms.MouseEventHandler(textBox_MouseUp);
             // 
             // frmSettings

@@ -34,7 +34,7 @@ namespace DataScraper
         }
 
         /// <summary>
-        /// Static, so the last value set by chkbox_autosave_CheckedChanged outlives this dialog
+        /// Static, so the last value set by chkbox_autosave_Click outlives this dialog
         /// instance and is shared across instances.
         /// </summary>
         public static Boolean autoSave = false;
@@ -53,12 +53,12 @@ namespace DataScraper
             {
                 xDoc.Load(MainVariables.SettingXml);
 
-                XmlNodeList _xnList = xDoc.SelectNodes(StringTable.GetString129());              
+                XmlNodeList nodes = xDoc.SelectNodes(StringTable.GetString129());              
                       
                    
                 // Each matching node overwrites the controls, so with duplicate sections the last
                 // one wins. With no section the checkbox stays at its default.
-                foreach (XmlNode xn in _xnList)
+                foreach (XmlNode xn in nodes)
                 {
                     //Autosave
                        
@@ -75,15 +75,15 @@ namespace DataScraper
                     chkbox_autosave.Checked = false;
                 }
                 //Proxy
-                _xnList = xDoc.SelectNodes(StringTable.GetString133());
-                foreach (XmlNode xn in _xnList)
+                nodes = xDoc.SelectNodes(StringTable.GetString133());
+                foreach (XmlNode xn in nodes)
                 {
                     checkBox2.Checked = Convert.ToBoolean(xn[StringTable.GetString130()].InnerText);
                     txtProxyUSR.Text = xn[StringTable.GetString134()].InnerText;
                     txtProxyPWD.Text = xn[StringTable.GetString135()].InnerText;
                 }
-                _xnList = xDoc.SelectNodes(StringTable.GetString136());
-                foreach (XmlNode xn in _xnList)
+                nodes = xDoc.SelectNodes(StringTable.GetString136());
+                foreach (XmlNode xn in nodes)
                 {
                     txtITAD.Text = xn[StringTable.GetString137()].InnerText;
                     txtITP.Text = xn[StringTable.GetString138()].InnerText;
@@ -376,18 +376,18 @@ namespace DataScraper
         }
 
         /// <summary>
-        /// KeyValue 45 is Keys.Insert. Swallowing it blocks Shift+Insert paste into these boxes.
+        /// Swallowing Insert blocks Shift+Insert paste into these boxes.
         /// </summary>
-        private void MainClass_KeyDown(object sender, KeyEventArgs e)
+        private void textBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 45) e.Handled = true;
+            if (e.KeyCode == Keys.Insert) e.Handled = true;
         }
 
         /// <summary>
         /// Read-only while the right button is down, so the context menu's paste is refused.
         /// textBox_MouseUp must stay wired to the same boxes, or they remain read-only.
         /// </summary>
-        private void MainClass_MouseDown(object sender, MouseEventArgs e)
+        private void textBox_MouseDown(object sender, MouseEventArgs e)
         {
             TextBox txtBox = (TextBox)sender;
 
@@ -400,7 +400,7 @@ namespace DataScraper
         /// keyboard is refused. This filter is on the proxy user and password boxes, the folder box
         /// and txtITAD.
         /// </summary>
-        private void MainClass_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             int key = Convert.ToInt32(e.KeyChar);
 
@@ -421,7 +421,7 @@ namespace DataScraper
         /// method again. Without a professional licence every click shows the notice and unchecks
         /// the box.
         /// </summary>
-        private void chkbox_autosave_CheckedChanged(object sender, EventArgs e)
+        private void chkbox_autosave_Click(object sender, EventArgs e)
         {
             if (AppState.professional == false)
             {

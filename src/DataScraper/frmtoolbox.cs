@@ -8,7 +8,7 @@ namespace DataScraper
 {
     public partial class frmtoolbox : Form
     {
-        private bool flag = true;
+        private bool canClose = true;
         private IHTMLElement element = null;
         private mainFrm mainfrm;
         private IHTMLElementCollection webElements = null;
@@ -19,7 +19,7 @@ namespace DataScraper
             InitializeComponent();
         }
         //***************************************************//
-        //Send Maintexttolist()-Form Load
+        //Send RunElementOnUiThread()-Form Load
         private void frmtoolbox_Load(object sender, EventArgs e)
         {
             // Clears the capture choices from any earlier use of the toolbox, so the first capture
@@ -33,7 +33,7 @@ namespace DataScraper
 
             try
             {
-                System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(Maintexttolist));
+                System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(RunElementOnUiThread));
                 // The body goes straight back to the UI thread through Invoke. The thread only
                 // delays Element() until after Load and does not run it in the background.
                 thread.SetApartmentState(System.Threading.ApartmentState.STA);
@@ -43,7 +43,7 @@ namespace DataScraper
             { }
         }
 
-        private void Maintexttolist()
+        private void RunElementOnUiThread()
         {
             // Element() touches controls, so it must run on the thread that created txtPreview.
             txtPreview.Invoke(new MethodInvoker(delegate() { Element(); }));
@@ -52,17 +52,17 @@ namespace DataScraper
         {
             ColumnName column = new ColumnName();
 
-            // Closing depends on the column dialog. On cancel, flag stays false so the FormClosing
+            // Closing depends on the column dialog. On cancel, canClose stays false so the FormClosing
             // handler keeps the toolbox open even though the button's DialogResult asks it to
             // close.
             if (column.ShowDialog(this) == DialogResult.OK)
             {
-                    flag = true;
+                    canClose = true;
                     this.Close();
             }
             else
             {
-                flag = false;
+                canClose = false;
             }
             column.Dispose();
         }
@@ -141,7 +141,7 @@ namespace DataScraper
                         MatchCollection ms = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"(http|ftp|https|)://([\w+?\.\w+])+([a-zA-Z0-9\~\!\@\#\$\%\^\&amp;\*\(\)_\-\=\+\\\/\?\.\:\;\'\,]*)?");
                         foreach (Match m in ms)
                         {
-                            txtPreview.Text += m.Value.ToString();
+                            txtPreview.Text += m.Value;
                             break;
                         }
 
@@ -169,12 +169,12 @@ namespace DataScraper
 
         private void frmtoolbox_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A false flag blocks one close and then resets itself, so only the next close attempt
+            // A false canClose blocks one close and then resets itself, so only the next close attempt
             // is blocked.
-            if (!flag)
+            if (!canClose)
             {
                 e.Cancel = true;
-                flag = true;
+                canClose = true;
             }
         }
         //******************************//
@@ -182,8 +182,8 @@ namespace DataScraper
         private void btnnext_MouseClick(object sender, MouseEventArgs e)
         {
             // The menu opens at the click point inside btnNext. Because btnNext also has
-            // DialogResult OK, flag is cleared to stop that click from closing the toolbox.
-            flag = false;
+            // DialogResult OK, canClose is cleared to stop that click from closing the toolbox.
+            canClose = false;
             menustrip.Show(this.btnNext, e.X, e.Y);
         }
         private void btxNext_Click(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace DataScraper
                         MatchCollection ms = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"(http|ftp|https|)://([\w+?\.\w+])+([a-zA-Z0-9\~\!\@\#\$\%\^\&amp;\*\(\)_\-\=\+\\\/\?\.\:\;\'\,]*)?");
                         foreach (Match m in ms)
                         {
-                            txtPreview.Text += m.Value.ToString();
+                            txtPreview.Text += m.Value;
                             break;
                         }
 
@@ -291,20 +291,20 @@ namespace DataScraper
                 int dollar = MainVariables.RegEXString.IndexOf(Strings.StringTable.GetString98());
 
                 // The marker is searched with every "$" removed, so "$end" and "end" find the same
-                // place. A match at index 0 leaves the text uncut, because only tt > 0 trims.
-                int tt = line.IndexOf(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""));
+                // place. A match at index 0 leaves the text uncut, because only markerIndex > 0 trims.
+                int markerIndex = line.IndexOf(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""));
 
                 // When the marker starts with "$", the text after the marker is cut off; otherwise
                 // the text before it is cut off. For example, with "Price: 10 EUR", the marker
                 // "$EUR" gives "Price: 10 " and the marker "10" gives " EUR".
                 if (dollar == 0)
                 {
-                    if (tt > 0) line = line.Substring(0, tt);
+                    if (markerIndex > 0) line = line.Substring(0, markerIndex);
                     line = line.Replace(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""), "");
                 }
                 else
                 {
-                    if (tt > 0) line = line.Remove(0, tt);
+                    if (markerIndex > 0) line = line.Remove(0, markerIndex);
                     line = line.Replace(MainVariables.RegEXString.Replace(Strings.StringTable.GetString98(), ""), "");
                 }
                 txtPreview.Text = line;
@@ -347,7 +347,7 @@ namespace DataScraper
                 txtPreview.Text = "";
                 foreach (Match m in ms)
                 {
-                    txtPreview.Text += m.Value.ToString() + Environment.NewLine;
+                    txtPreview.Text += m.Value + Environment.NewLine;
                 }
             }
         }
@@ -361,7 +361,7 @@ namespace DataScraper
                 txtPreview.Text = "";
                 foreach (Match m in ms)
                 {
-                    txtPreview.Text += m.Value.ToString() + Environment.NewLine;
+                    txtPreview.Text += m.Value + Environment.NewLine;
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace DataScraper
                 txtPreview.Text = "";
                 foreach (Match m in ms)
                 {
-                    txtPreview.Text += m.Value.ToString() + Environment.NewLine;
+                    txtPreview.Text += m.Value + Environment.NewLine;
                 }
             }
         }
@@ -465,7 +465,7 @@ namespace DataScraper
                 MatchCollection ms = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"(http|ftp|https|)://([\w+?\.\w+])+([a-zA-Z0-9\~\!\@\#\$\%\^\&amp;\*\(\)_\-\=\+\\\/\?\.\:\;\'\,]*)?");
                 foreach (Match m in ms)
                 {
-                    MainVariables.MatchString += m.Value.ToString();
+                    MainVariables.MatchString += m.Value;
                     break;
                 }
 
