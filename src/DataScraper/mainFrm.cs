@@ -41,7 +41,7 @@ namespace DataScraper
 
         private Thread m_Thread = null;
         private bool activatedNewInstance = false;
-        private int nProgressTimerCountLimit = 0;       // Used for progress bar timer ticks.
+        private int progressTickCount = 0;       // Used for progress bar timer ticks.
         private bool loadingCancelled = false;
         /// <summary>
         /// Maps each highlighted element to its style from before the highlight.
@@ -52,7 +52,7 @@ namespace DataScraper
         /// Next row to receive a cell when more than one column exists.
         /// </summary>
         private int rowIndex = 0;
-        private string url = StringTable.GetString0();
+        private string bookmarkText = StringTable.GetString0();
         /// <summary>
         /// These two keep their values between scroll timer ticks.
         /// </summary>
@@ -354,7 +354,7 @@ namespace DataScraper
         #region Main Methods
 
         // Navigate and wait until the page is loaded
-        private void UpdateAlertUrl(String url, bool recordable)
+        private void NavigateAndWait(String url, bool recordable)
         {
             try
             {
@@ -369,7 +369,7 @@ namespace DataScraper
                         lblLoadingBar.Visible = true;
 
                         tmrProgressBar.Interval = 1000;
-                        nProgressTimerCountLimit = 0;
+                        progressTickCount = 0;
                         tmrProgressBar.Enabled = true;
                         tmrProgressBar.Start();
                         int i = 1;
@@ -380,10 +380,10 @@ namespace DataScraper
                             Application.DoEvents();
                             if (loadingCancelled)
                                 break;
-                            // tmrProgressBar adds one to the limit per second, and i runs one step
+                            // tmrProgressBar adds one to progressTickCount per second, and i runs one step
                             // behind, so the status text is refreshed at most once per tick. After
                             // 3 seconds, at most 3 refreshes have happened.
-                            if (i <= nProgressTimerCountLimit)
+                            if (i <= progressTickCount)
                             {
                                 lblStatusText.Text = browser.StatusText;
                                 i++;
@@ -461,7 +461,7 @@ namespace DataScraper
 
         private void del_OnShow(ref object sender, ref bool cancelDefault, uint nDialogResult, string szUrl, string szFilename)
         {
-            UpdateAlertUrl(szFilename, false);
+            NavigateAndWait(szFilename, false);
         }
         #endregion
 
@@ -580,14 +580,14 @@ namespace DataScraper
 
         private void shortCutToolStripButton_Click(object sender, EventArgs e)
         {
-            UpdateAlertUrl(cboMainUrl.Text, false);
+            NavigateAndWait(cboMainUrl.Text, false);
         }
 
-        private void menuStrip_KeyDown(object sender, KeyEventArgs e)
+        private void cboMainUrl_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                UpdateAlertUrl(cboMainUrl.Text, false);
+                NavigateAndWait(cboMainUrl.Text, false);
             }
         }
 
@@ -827,7 +827,7 @@ namespace DataScraper
         private bool isMultiplexed()
         {
             // Returns true while AppState.IsBusy is set; otherwise it sets it and returns false. Every
-            // caller shown clears AppState.IsBusy when it finishes. A path that did not would make
+            // caller clears AppState.IsBusy when it finishes. A path that did not would make
             // later clicks, saves and opens return at once.
             if (AppState.IsBusy == true) return true;
             else AppState.IsBusy = true;
@@ -839,7 +839,7 @@ namespace DataScraper
             try
             {
                 // The DOM reference is read on the UI thread that owns the browser.
-                lsv_capturedData.Invoke(new MethodInvoker(doc_setActiveElement));
+                lsv_capturedData.Invoke(new MethodInvoker(loadDomDocument));
 
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(AppState.CultureName);
 
@@ -898,7 +898,7 @@ namespace DataScraper
                                                                StringTable.GetString93());
                             foreach (Match m in ms)
                             {
-                                MainVariables.MatchString += m.Value.ToString();
+                                MainVariables.MatchString += m.Value;
                                 break;
                             }
                         }
@@ -1036,9 +1036,9 @@ namespace DataScraper
                         foreach (IHTMLElement pC in ParentChildren)
                         {
                             System.Windows.Forms.Application.DoEvents();
-                            int pB = pC.sourceIndex;
-                            int cP = cEelement.sourceIndex;
-                            if (pB == cP)
+                            int siblingIndex = pC.sourceIndex;
+                            int elementIndex = cEelement.sourceIndex;
+                            if (siblingIndex == elementIndex)
                             {
                                 break;
                             }
@@ -1069,9 +1069,9 @@ namespace DataScraper
                                 foreach (IHTMLElement pC in cEelementCollect)
                                 {
                                     System.Windows.Forms.Application.DoEvents();
-                                    int pCi = pC.sourceIndex;
-                                    int peChild = pElement.sourceIndex;
-                                    if (pCi == peChild)
+                                    int childIndex = pC.sourceIndex;
+                                    int parentIndex = pElement.sourceIndex;
+                                    if (childIndex == parentIndex)
                                     {
                                         break;
                                     }
@@ -1192,7 +1192,7 @@ namespace DataScraper
         // Fill missing cells so that every row has as many columns as the first one
         private void fillEmptyCells()
         {
-            // Reading row 0 throws when the list is empty; autoResize, the caller shown, swallows
+            // Reading row 0 throws when the list is empty; autoResize, its caller, swallows
             // it. A differing row gets exactly one extra GetString246 cell per call.
             int itemCount = lsv_capturedData.Items.Count;
             int subItemCount = lsv_capturedData.Items[0].SubItems.Count - 1;
@@ -1222,22 +1222,22 @@ namespace DataScraper
             return StringTable.GetString0();
         }
 
-        public static string RemoveClass(string Local)
+        public static string RemoveClass(string xpathStep)
         {
             // Keeps the text up to and including the first character of GetString191, upper-cased,
             // which drops a class that follows. Returns GetString0 when the marker is missing or
             // at index 0.
-            int index = Local.IndexOf(StringTable.GetString191());
+            int index = xpathStep.IndexOf(StringTable.GetString191());
             if (index > 0)
             {
-                return Local.Substring(0, index + 1).ToUpper();
+                return xpathStep.Substring(0, index + 1).ToUpper();
             }
             return StringTable.GetString0();
         }
 
         private void makeNewColumn()
         {
-            lsv_capturedData.Invoke(new MethodInvoker(columnFlag));
+            lsv_capturedData.Invoke(new MethodInvoker(addUniqueColumn));
         }
 
         /// <summary>
@@ -1339,7 +1339,7 @@ namespace DataScraper
                         // into lstLink. If the node or attribute is missing, the exception reaches
                         // the outer catch: a message box is shown and columnUpdate is skipped for
                         // this element.
-                        if (ScrapElement.outerHTML.ToString().Contains(StringTable.GetString248()))
+                        if (ScrapElement.outerHTML.Contains(StringTable.GetString248()))
                         {
                             HtmlAgilityPack.HtmlDocument xDocument = new HtmlAgilityPack.HtmlDocument();
                             xDocument.LoadHtml(ScrapElement.outerHTML);
@@ -1369,10 +1369,9 @@ namespace DataScraper
                 }
                 else if (MainVariables.CaptureType == StringTable.GetString91())
                 {
-                    string htmlMatch = Regex.Match(ScrapElement.outerHTML,   // Group #1
+                    MainVariables.ScrapData = Regex.Match(ScrapElement.outerHTML,   // Group #1
                                                    StringTable.GetString90(),
                                                    RegexOptions.IgnoreCase).Groups[1].Value;
-                    MainVariables.ScrapData = htmlMatch;
                 }
                 else if (MainVariables.CaptureType == StringTable.GetString94())
                 {
@@ -1394,7 +1393,7 @@ namespace DataScraper
                                                                    StringTable.GetString93());
                                 foreach (Match m in ms)
                                 {
-                                    MainVariables.MatchString += m.Value.ToString();
+                                    MainVariables.MatchString += m.Value;
                                     break;
                                 }
                             }
@@ -1424,7 +1423,7 @@ namespace DataScraper
                                                                    StringTable.GetString93());
                                 foreach (Match m in ms)
                                 {
-                                    MainVariables.MatchString += m.Value.ToString();
+                                    MainVariables.MatchString += m.Value;
                                     break;
                                 }
                             }
@@ -1459,7 +1458,7 @@ namespace DataScraper
                     MatchCollection ms = Regex.Matches(MainVariables.ScrapData, StringTable.GetString101());
                     MainVariables.ScrapData = StringTable.GetString0();
                     foreach (Match m in ms)
-                    { MainVariables.ScrapData = MainVariables.ScrapData + m.Value.ToString() + StringTable.GetString100(); }
+                    { MainVariables.ScrapData = MainVariables.ScrapData + m.Value + StringTable.GetString100(); }
                 }
             }
         }
@@ -1474,7 +1473,7 @@ namespace DataScraper
                     MainVariables.ScrapData = StringTable.GetString0();
                     foreach (Match m in ms)
                     {
-                        MainVariables.ScrapData = MainVariables.ScrapData + m.Value.ToString() + StringTable.GetString100();
+                        MainVariables.ScrapData = MainVariables.ScrapData + m.Value + StringTable.GetString100();
                     }
                 }
             }
@@ -1490,7 +1489,7 @@ namespace DataScraper
                     MainVariables.ScrapData = StringTable.GetString0();
                     foreach (Match m in ms)
                     {
-                        MainVariables.ScrapData = MainVariables.ScrapData + m.Value.ToString() + StringTable.GetString100();
+                        MainVariables.ScrapData = MainVariables.ScrapData + m.Value + StringTable.GetString100();
                     }
                 }
             }
@@ -1547,7 +1546,7 @@ namespace DataScraper
             }
         }
 
-        private void doc_setActiveElement()
+        private void loadDomDocument()
         {
             try
             {
@@ -1610,7 +1609,7 @@ namespace DataScraper
             }
         }
 
-        private void columnFlag()
+        private void addUniqueColumn()
         {
             try
             {
@@ -1679,13 +1678,13 @@ namespace DataScraper
         // FollowFlag, and Back returns to the list page.
         private void linkFollow()
         {
-            UpdateAlertUrl(ToAbsoluteUrl(MainVariables.MatchString, cboMainUrl.Text), false);
+            NavigateAndWait(ToAbsoluteUrl(MainVariables.MatchString, cboMainUrl.Text), false);
         }
 
         // The replay of a follow column goes on to the link its mining found (linkMake).
         private void FollowURLFound()
         {
-            UpdateAlertUrl(MainVariables.ScrapData, false);
+            NavigateAndWait(MainVariables.ScrapData, false);
         }
 
         // Column update
@@ -1753,7 +1752,7 @@ namespace DataScraper
             }
         }
 
-        private void doc_setActiveElement_Reload()
+        private void reloadDomDocument()
         {
             try
             {
@@ -1773,7 +1772,7 @@ namespace DataScraper
         {
             try
             {
-                UpdateAlertUrl(MainVariables.LinkList[0], false);
+                NavigateAndWait(MainVariables.LinkList[0], false);
             }
             catch
             {
@@ -1784,7 +1783,7 @@ namespace DataScraper
         {
             try
             {
-                UpdateAlertUrl(MainVariables.LinkList[0], false);
+                NavigateAndWait(MainVariables.LinkList[0], false);
             }
             catch
             {
@@ -1970,8 +1969,6 @@ namespace DataScraper
             {
                 // The folder must exist before urlHistoryAdd saves the links file into it.
                 FoldersInitialization();
-                Uri currentUri;
-                string host;
                 foreach (ToolStripDropDownItem item in bookmarksDropDownButton.DropDownItems)
                 {
                     if (item.Text == browser.Url.ToString())
@@ -1981,9 +1978,7 @@ namespace DataScraper
                         return;
                     }
                 }
-                currentUri = browser.Url;
-                host = currentUri.Host;
-                if (host != StringTable.GetString0()) urlHistoryAdd(browser.Url.ToString(), browser.Url.ToString());
+                if (browser.Url.Host != StringTable.GetString0()) urlHistoryAdd(browser.Url.ToString(), browser.Url.ToString());
                 bookmarksDropDownButton.ShowDropDown();
             }
             catch (Exception exc)
@@ -2034,7 +2029,7 @@ namespace DataScraper
                 // The clicked item and its text are kept in fields for the open, remove and rename
                 // handlers of the context menu.
                 toolStripMenuItem = (ToolStripMenuItem)sender;
-                url = toolStripMenuItem.Text;
+                bookmarkText = toolStripMenuItem.Text;
                 if (e.Button == MouseButtons.Right)
                     urlHistoryAddContextMenuStrip.Show(Control.MousePosition);
             }
@@ -2049,7 +2044,7 @@ namespace DataScraper
             try
             {
                 toolStripMenuItem = (ToolStripMenuItem)sender;
-                UpdateAlertUrl(toolStripMenuItem.Tag.ToString(), false);
+                NavigateAndWait(toolStripMenuItem.Tag.ToString(), false);
             }
             catch (Exception exc)
             {
@@ -2059,7 +2054,7 @@ namespace DataScraper
 
         private void openUrlToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            UpdateAlertUrl(toolStripMenuItem.Tag.ToString(), false);
+            NavigateAndWait(toolStripMenuItem.Tag.ToString(), false);
         }
 
         // historyUrl's "Remove" contextMenu
@@ -2077,8 +2072,8 @@ namespace DataScraper
                 foreach (XmlElement nd in node.ChildNodes)
                 {
                     // Remove, like rename, matches the element text against the item text kept
-                    // in url.
-                    if (nd.InnerText.Equals(url))
+                    // in bookmarkText.
+                    if (nd.InnerText.Equals(bookmarkText))
                     {
                         node.RemoveChild(nd);
                         break;
@@ -2097,7 +2092,7 @@ namespace DataScraper
         {
             try
             {
-                RenameLink rname = new RenameLink(url);
+                RenameLink rname = new RenameLink(bookmarkText);
                 if (rname.ShowDialog() == DialogResult.OK)
                 {
                     XmlDocument doc = new XmlDocument();
@@ -2105,7 +2100,7 @@ namespace DataScraper
                     doc.Load(MainVariables.linksXml);
                     foreach (XmlElement node in doc.DocumentElement.ChildNodes)
                     {
-                        if (node.InnerText.Equals(url))
+                        if (node.InnerText.Equals(bookmarkText))
                         {
                             node.InnerText = rname.newName.Text;
                             break;
@@ -2134,7 +2129,7 @@ namespace DataScraper
         private void mineToolStripButton_Click(object sender, EventArgs e)
         {
             frmMine Makepage = new frmMine(this);
-            Makepage.ShowDialog((IWin32Window)this);
+            Makepage.ShowDialog(this);
             updateRegistrationMenu();
         }
 
@@ -2343,7 +2338,7 @@ namespace DataScraper
             }
             catch (Exception exc)
             {
-                MessageBox.Show(exc.Message.ToString());
+                MessageBox.Show(exc.Message);
             }
             finally
             {
@@ -2391,7 +2386,7 @@ namespace DataScraper
                             // Navigation and the capture click need the UI thread. With no URL
                             // nodes, nodes[0] throws inside this delegate and is swallowed there,
                             // and the columns still load.
-                            UpdateAlertUrl(nodes[0].InnerText, false);
+                            NavigateAndWait(nodes[0].InnerText, false);
                             captureToolStripButton.PerformClick();
                         }
                         catch
@@ -2529,7 +2524,7 @@ namespace DataScraper
                         }
                         // The page may have changed, so the DOM is fetched again before each
                         // column is mined.
-                        lsv_capturedData.Invoke(new MethodInvoker(doc_setActiveElement_Reload));
+                        lsv_capturedData.Invoke(new MethodInvoker(reloadDomDocument));
                         // Follow columns set FollowFlag and the follow state before mining so
                         // miningPreviewer keeps parents without an exact child.
                         if (MainVariables.CaptureType == StringTable.GetString95())
@@ -2628,11 +2623,11 @@ namespace DataScraper
         }
 
         /// <summary>
-        /// Runs on the UI thread, driven by the DoEvents loop in UpdateAlertUrl.
+        /// Runs on the UI thread, driven by the DoEvents loop in NavigateAndWait.
         /// </summary>
         private void tmrProgressBar_Tick(object sender, EventArgs e)
         {
-            nProgressTimerCountLimit++;
+            progressTickCount++;
         }
 
         #endregion
@@ -2857,7 +2852,7 @@ namespace DataScraper
                         string value = StringTable.GetString0();
                         if (lsv_capturedData.Items[row].SubItems[cell].Text != StringTable.GetString0())
                         {
-                            value = cleanCsvValue(lsv_capturedData.Items[row].SubItems[cell].Text.ToString());
+                            value = cleanCsvValue(lsv_capturedData.Items[row].SubItems[cell].Text);
                         }
                         // With the prefix, GetString633 goes before every cell, blank ones
                         // included.
@@ -2946,38 +2941,32 @@ namespace DataScraper
 
         private void languageOption1_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         private void languageOption2_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         private void languageOption3_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         private void languageOption4_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         private void languageOption5_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         private void languageOption6_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-            changeLanguage(selectedItem);
+            changeLanguage((ToolStripMenuItem)sender);
         }
 
         #endregion
@@ -3752,7 +3741,7 @@ namespace DataScraper
             this.cboMainUrl.AutoToolTip = true;
             this.cboMainUrl.BackColor = Color.White;
             this.cboMainUrl.Name = StringTable.GetString440();
-            this.cboMainUrl.KeyDown += new KeyEventHandler(this.menuStrip_KeyDown);
+            this.cboMainUrl.KeyDown += new KeyEventHandler(this.cboMainUrl_KeyDown);
             // 
             // navigationSeparator2
             // 
