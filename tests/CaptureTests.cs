@@ -102,11 +102,11 @@ namespace DataScraper.Tests
                 Call(main, "doc_onclick", new Click { srcElement = element });
                 Thread thread = Field<Thread>(main, "m_Thread");
                 while (thread.IsAlive) Application.DoEvents();
-            }, ("frmtoolbox", f => f.BeginInvoke(new MethodInvoker(Field<Button>(f, "btnCaptureInnerText").PerformClick))), ("ColumnName", f =>
+            }, ("frmtoolbox", f => f.BeginInvoke(new MethodInvoker(Field<Button>(f, "btnCaptureInnerText").PerformClick))), ("ColumnName", f => f.BeginInvoke(new MethodInvoker(() =>
             {
                 Field<TextBox>(f, "nameBox").Text = column;
                 Field<Button>(f, "okButton").PerformClick();
-            }));
+            }))));
         }
 
         private static string Level(string tag, int index)
